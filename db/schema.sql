@@ -1,0 +1,46 @@
+-- Every table, column and function the program touches, in their plainest types.
+create schema if not exists current;
+
+create or replace function current.isnull(anyelement, anyelement) returns anyelement
+    language sql immutable as $$ select coalesce($1, $2) $$;
+
+-- The hospital's parameters (mabvbh, tenbvbh, website, ngaylv, thanglv, ...).
+create table current.system (
+    tents  varchar primary key,
+    giatri varchar
+);
+
+-- The numbers handed out: one row a machine, zone and day.
+create table current.ordinal (
+    tenmayw varchar,
+    phankhu numeric,
+    ngaykcb date,
+    so      numeric,
+    denso   numeric
+);
+
+create table current.dmnguoidung (
+    taikhoan varchar primary key,
+    matkhau  varchar
+);
+
+create table current.dmnhomnd (
+    manhom  varchar primary key,
+    tennhom varchar,
+    admin   boolean
+);
+
+create table current.psndnhom (
+    taikhoan varchar,
+    manhom   varchar
+);
+
+-- Report layouts saved by the designer (XtraRPT), per report name and module.
+create table current.xtrareport (
+    tenreport varchar,
+    module    varchar,
+    tieude    varchar,
+    layout    text,
+    nguoisua  varchar,
+    primary key (tenreport, module)
+);

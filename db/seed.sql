@@ -1,0 +1,10 @@
+-- The plainest rows a new install needs to run each screen.
+insert into current.system (tents, giatri) values
+    ('mabvbh', '00000'),
+    ('tenbvbh', 'BỆNH VIỆN ĐA KHOA ORDINAL'),
+    ('website', 'http://localhost/');
+
+-- The account admin (password admin) in an admin group.
+insert into current.dmnhomnd (manhom, tennhom, admin) values ('QTHT', 'Quản trị hệ thống', true);
+insert into current.dmnguoidung (taikhoan, matkhau) values ('admin', 'admin');
+insert into current.psndnhom (taikhoan, manhom) values ('admin', 'QTHT');

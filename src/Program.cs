@@ -1,0 +1,29 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using LibraryApp;
+
+namespace Ordinal
+{
+    static class Program
+    {
+        /// <summary>Ordinal.exe [FormName [arguments]]: the connection from the saved settings
+        /// (FrmCauHinh when they are missing or fail), then the form of namespace Ordinal named, default FrmMain.</summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            while (!ClsConnection.Open(ClsConnection.SavedConnectionString()))
+            {
+                using (var frmCauHinh = new FrmCauHinh())
+                    if (frmCauHinh.ShowDialog() != DialogResult.OK) return;
+            }
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run").Close();
+
+            Type form = typeof(Program).Assembly.GetType("Ordinal." + (args.Length > 0 ? args[0] : "FrmMain"), true);
+            Application.Run((Form)Activator.CreateInstance(form, args.Skip(1).ToArray<object>()));
+        }
+    }
+}
