@@ -24,8 +24,8 @@ namespace Ordinal.Tests
             Call(f, "btnIn_Click", null, EventArgs.Empty);
             Assert.Equal("005", Get<TextBox>(f, "txtStt").Text);
             Assert.Equal(5m, Scalar("select so from current.ordinal where tenmayw = @p0 and phankhu = 1 and ngaykcb = current_date", SystemInformation.ComputerName));
-            string ticket = PrintedSince(since);
-            Assert.Contains("PHONG KHAM 1", ticket);
+            string ticket = Printed(since, "PHONG KHAM 1");
+            Assert.NotNull(ticket);
             Assert.Contains("005", ticket);
             Assert.Contains(DateTime.Now.ToString("dd/MM/yyyy"), ticket);
         }

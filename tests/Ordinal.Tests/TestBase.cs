@@ -134,20 +134,31 @@ namespace Ordinal.Tests
             return (type, f => f.Close());
         }
 
-        /// <summary>The text of the tickets printed (PDF files in ~/PDF) since the time given.</summary>
-        public static string PrintedSince(DateTime since, int count = 1)
+        /// <summary>The text of the first ticket printed (a PDF in ~/PDF) since the time given that
+        /// contains the text expected; other processes may print meanwhile. Null when none came in 30 s.</summary>
+        public static string Printed(DateTime since, string expected)
         {
             var watch = Stopwatch.StartNew();
-            List<string> files;
-            do
+            var read = new HashSet<string>();
+            while (watch.Elapsed.TotalSeconds < 30)
             {
                 Thread.Sleep(300);
-                files = Directory.Exists(PdfFolder)
-                    ? Directory.GetFiles(PdfFolder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since).OrderBy(File.GetLastWriteTime).ToList()
-                    : new List<string>();
-            } while (files.Count < count && watch.Elapsed.TotalSeconds < 30);
-            Thread.Sleep(500);
-            return string.Join("\n", files.Select(PdfText));
+                foreach (var file in Directory.GetFiles(PdfFolder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since.AddSeconds(-1) && !read.Contains(f)))
+                {
+                    Thread.Sleep(300);
+                    read.Add(file);
+                    string text = PdfText(file);
+                    if (text.Contains(expected)) return text;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Whether any PDF printed since the time given contains the text.</summary>
+        public static bool NothingPrinted(DateTime since, string text, int seconds = 5)
+        {
+            Thread.Sleep(seconds * 1000);
+            return !Directory.GetFiles(PdfFolder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= since.AddSeconds(-1)).Any(f => PdfText(f).Contains(text));
         }
 
         public static string PdfText(string file)
