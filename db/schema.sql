@@ -19,6 +19,15 @@ create table current.ordinal (
     denso   numeric
 );
 
+-- The zones (phân khu) tickets are handed out for, per module.
+create table current.dmphankhu (
+    phankhu  numeric primary key,
+    diengiai varchar,
+    module   varchar,
+    lock     boolean,
+    loai     numeric
+);
+
 create table current.dmnguoidung (
     taikhoan varchar primary key,
     matkhau  varchar

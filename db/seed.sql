@@ -8,3 +8,8 @@ insert into current.system (tents, giatri) values
 insert into current.dmnhomnd (manhom, tennhom, admin) values ('QTHT', 'Quản trị hệ thống', true);
 insert into current.dmnguoidung (taikhoan, matkhau) values ('admin', 'admin');
 insert into current.psndnhom (taikhoan, manhom) values ('admin', 'QTHT');
+
+insert into current.dmphankhu (phankhu, diengiai, module) values
+    (1, 'Phòng khám 1', 'Ordinal'),
+    (2, 'Phòng khám 2', 'Ordinal'),
+    (3, 'Phòng khám 3', 'Ordinal');
