@@ -103,7 +103,8 @@ namespace Ordinal.Tests
                     if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
                     seen.Add(f);
                     var match = answers.FirstOrDefault(a => f.GetType().Name == a.type);
-                    if (match.answer != null) match.answer(f);
+                    // Answered outside the tick: an answer may open a modal window in its turn.
+                    if (match.answer != null) f.BeginInvoke((Action)(() => match.answer(f)));
                     else { unexpected = f.GetType().Name + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); }
                 }
             };
