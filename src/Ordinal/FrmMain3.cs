@@ -369,7 +369,7 @@ namespace Ordinal
             sSQL = sSQL + "select max(so) from current.ordinal where phankhu = :phankhu";
             sSQL = sSQL + sThoiGian;
             cmd = new NpgsqlCommand(sSQL, conn);
-            cmd.Parameters.AddWithValue("phankhu", pPhanKhu.ToString());
+            cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
 
             return cmd.ExecuteScalar()?.ToString()??"";
         }
@@ -395,7 +395,7 @@ namespace Ordinal
                 cmd = new NpgsqlCommand(sSQL, conn);
                 cmd.Parameters.AddWithValue("so",       pSo);
                 cmd.Parameters.AddWithValue("tenmayw",  pTenMayW);
-                cmd.Parameters.AddWithValue("phankhu",  pPhanKhu);
+                cmd.Parameters.AddWithValue("phankhu",  Convert.ToDecimal(pPhanKhu));
                 if (cmd.ExecuteNonQuery() == 0)
                 {
                     sSQL = "";
@@ -403,7 +403,7 @@ namespace Ordinal
                     sSQL += " values(:tenmayw, :phankhu, :ngaykcb, :so)";
                     cmd = new NpgsqlCommand(sSQL, conn);
                     cmd.Parameters.AddWithValue("tenmayw", pTenMayW);
-                    cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                    cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
                     cmd.Parameters.AddWithValue("ngaykcb", dTime.Date);
                     cmd.Parameters.AddWithValue("so", pSo);
                     cmd.ExecuteNonQuery();
@@ -429,7 +429,7 @@ namespace Ordinal
                 sSQL = "update current.ordinal set so=:so where phankhu =:phankhu " + sThoiGian; 
 
                 cmd = new NpgsqlCommand(sSQL, conn);
-                cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
                 cmd.Parameters.AddWithValue("so", pSo);
                 cmd.ExecuteNonQuery();
                 return true;

@@ -396,7 +396,7 @@ namespace Ordinal
                 cmd = new NpgsqlCommand(sSQL, conn);
                 cmd.Parameters.AddWithValue("so", pSo);
                 cmd.Parameters.AddWithValue("tenmayw", pTenMayW);
-                cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
                 if (cmd.ExecuteNonQuery() == 0)
                 {
                     sSQL = "";
@@ -404,7 +404,7 @@ namespace Ordinal
                     sSQL += " values(:tenmayw, :phankhu, :ngaykcb, :so)";
                     cmd = new NpgsqlCommand(sSQL, conn);
                     cmd.Parameters.AddWithValue("tenmayw", pTenMayW);
-                    cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                    cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
                     cmd.Parameters.AddWithValue("ngaykcb", dt.Date);
                     cmd.Parameters.AddWithValue("so", pSo);
                     cmd.ExecuteNonQuery();

@@ -1,12 +1,22 @@
 // Stand-in for Janus GridEX's MultiColumnCombo (commercial, not served), built on ComboBox:
-// rows from DataSource, Value is the value member of the row chosen, Text its display member.
+// rows from DataSource (none chosen when it is set, each list apart), Value is the value member of the row chosen,
+// or the value set when no row has it; Text is the chosen row's display member.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Janus.Windows.GridEX.EditControls
 {
-    public class MultiColumnCombo : ComboBox
+    public class MultiColumnCombo : ComboBox, ISupportInitialize
     {
+        private object valueNotInList;
+
+        /// <summary>A binding context of its own: lists on one DataSource choose their rows apart.</summary>
+        public MultiColumnCombo()
+        {
+            BindingContext = new BindingContext();
+        }
+
         public GridEXLayout DesignTimeLayout { get; set; }
 
         public ComboStyle ComboStyle
@@ -15,10 +25,11 @@ namespace Janus.Windows.GridEX.EditControls
             set { DropDownStyle = value == ComboStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
         }
 
-        /// <summary>The value member of the row chosen; setting it chooses the row whose value member equals it (none: no row).</summary>
+        /// <summary>The value member of the row chosen; setting it chooses the row whose value member equals it
+        /// (none: no row, and the value set is read back).</summary>
         public object Value
         {
-            get { return SelectedIndex < 0 ? null : FilterItemOnProperty(Items[SelectedIndex], ValueMember); }
+            get { return SelectedIndex < 0 ? valueNotInList : FilterItemOnProperty(Items[SelectedIndex], ValueMember); }
             set
             {
                 int index = -1;
@@ -31,7 +42,18 @@ namespace Janus.Windows.GridEX.EditControls
                     }
                 }
                 SelectedIndex = index;
+                valueNotInList = index < 0 ? value : null;
             }
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            SelectedIndex = -1;
         }
 
         private static bool SameValue(object a, object b)
