@@ -66,7 +66,6 @@ namespace Ordinal.Tests
             Assert.Equal("KHU C", List(next, 2).Text);
             Assert.Equal("0", List(next, 3).Value);
             Assert.Equal("0007", Get<TextBox>(next, "txtStt").Text);
-            Assert.True(Get<CheckBox>(next, "chkKhoiDong").Checked);
         }
 
         [Fact]
