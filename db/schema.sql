@@ -53,3 +53,9 @@ create table current.xtrareport (
     nguoisua  varchar,
     primary key (tenreport, module)
 );
+
+-- issue 4
+-- The modules set up on the machines (the zone catalogue picks a zone's module from them).
+create table current.cauhinhmay (
+    module varchar
+);

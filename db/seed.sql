@@ -13,3 +13,9 @@ insert into current.dmphankhu (phankhu, diengiai, module) values
     (1, 'Phòng khám 1', 'Ordinal'),
     (2, 'Phòng khám 2', 'Ordinal'),
     (3, 'Phòng khám 3', 'Ordinal');
+
+-- issue 4
+insert into current.cauhinhmay (module) values ('Register');
+insert into current.dmphankhu (phankhu, diengiai, module) values
+    (4, 'Bàn tiếp nhận 1', 'Register'),
+    (5, 'Bàn tiếp nhận 2', 'Register');

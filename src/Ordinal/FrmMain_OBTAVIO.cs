@@ -151,7 +151,7 @@ namespace Ordinal
         private String getTenPhanKhu(string pPhanKhu)
         {
             cmd = new NpgsqlCommand("select diengiai from current.dmphankhu where module ='Ordinal' and phankhu = :phankhu", conn);
-            cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+            cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
             return cmd.ExecuteScalar()?.ToString() ?? "";
         }
 
@@ -202,7 +202,7 @@ namespace Ordinal
             pWhere = pWhere + " and date_part('month',ngaykcb) = " + dtGetDate.Month.ToString();
             pWhere = pWhere + " and date_part('year',ngaykcb)  = " + dtGetDate.Year.ToString();
             cmd = new NpgsqlCommand("select max(so) from current.ordinal where phankhu = :phankhu" + pWhere, conn);
-            cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+            cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
             return cmd.ExecuteScalar()?.ToString() ?? "";
         }
         /// <summary>
@@ -217,7 +217,7 @@ namespace Ordinal
             pWhere = pWhere + " and date_part('month',ngaykcb) = " + dtGetDate.Month.ToString();
             pWhere = pWhere + " and date_part('year',ngaykcb)  = " + dtGetDate.Year.ToString();
             cmd = new NpgsqlCommand("select denso from current.ordinal where phankhu = :phankhu" + pWhere, conn);
-            cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+            cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
             return cmd.ExecuteScalar()?.ToString()??"";
         }
         /// <summary>
@@ -311,7 +311,7 @@ namespace Ordinal
                 cmd = new NpgsqlCommand(sSql, conn);
                 cmd.Parameters.AddWithValue("so", pSo);
                 cmd.Parameters.AddWithValue("tenmayw", pTenMayW);
-                cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
 
                 if (cmd.ExecuteNonQuery() == 0)
                 {
@@ -321,7 +321,7 @@ namespace Ordinal
 
                     cmd = new NpgsqlCommand(sSql, conn);
                     cmd.Parameters.AddWithValue("tenmayw", pTenMayW);
-                    cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                    cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
                     cmd.Parameters.AddWithValue("ngaykcb", dtGetDate.Date);
                     cmd.Parameters.AddWithValue("so", pSo);
                     cmd.ExecuteNonQuery();

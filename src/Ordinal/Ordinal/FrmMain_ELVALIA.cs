@@ -208,7 +208,7 @@ namespace Ordinal
                 cmd = new NpgsqlCommand(sSql, conn);
                 cmd.Parameters.Add(new NpgsqlParameter("so", NpgsqlTypes.NpgsqlDbType.Numeric)).Value = pSo;
                 cmd.Parameters.Add(new NpgsqlParameter("tenmayw", NpgsqlTypes.NpgsqlDbType.Varchar)).Value = pTenMayW;
-                cmd.Parameters.Add(new NpgsqlParameter("phankhu", NpgsqlTypes.NpgsqlDbType.Varchar)).Value = pPhanKhu;
+                cmd.Parameters.Add(new NpgsqlParameter("phankhu", NpgsqlTypes.NpgsqlDbType.Numeric)).Value = Convert.ToDecimal(pPhanKhu);
                 if (cmd.ExecuteNonQuery() == 0)
                 {
                     sSql = "";
@@ -216,7 +216,7 @@ namespace Ordinal
                     sSql += " values(:tenmayw, :phankhu, :ngaykcb, :so)";
                     cmd = new NpgsqlCommand(sSql, conn);
                     cmd.Parameters.Add(new NpgsqlParameter("tenmayw", NpgsqlTypes.NpgsqlDbType.Varchar)).Value = pTenMayW;
-                    cmd.Parameters.Add(new NpgsqlParameter("phankhu", NpgsqlTypes.NpgsqlDbType.Numeric)).Value = pPhanKhu;
+                    cmd.Parameters.Add(new NpgsqlParameter("phankhu", NpgsqlTypes.NpgsqlDbType.Numeric)).Value = Convert.ToDecimal(pPhanKhu);
                     cmd.Parameters.Add(new NpgsqlParameter("ngaykcb", NpgsqlTypes.NpgsqlDbType.Date)).Value = today.Date;
                     cmd.Parameters.Add(new NpgsqlParameter("so", NpgsqlTypes.NpgsqlDbType.Numeric)).Value = pSo;
                     cmd.ExecuteNonQuery();
@@ -237,7 +237,7 @@ namespace Ordinal
             _where = _where + " and date_part('month',ngaykcb) = " + today.Month.ToString();
             _where = _where + " and date_part('year',ngaykcb)  = " + today.Year.ToString();
             NpgsqlCommand cmdSo = new NpgsqlCommand(@"select max(so) from current.ordinal where phankhu = :phankhu" + _where, conn);
-            cmdSo.Parameters.Add(new NpgsqlParameter("phankhu", NpgsqlTypes.NpgsqlDbType.Varchar)).Value = pPhanKhu;
+            cmdSo.Parameters.Add(new NpgsqlParameter("phankhu", NpgsqlTypes.NpgsqlDbType.Numeric)).Value = Convert.ToDecimal(pPhanKhu);
             decimal _so = decimal.Parse("0" + cmdSo.ExecuteScalar());
             strRet = _so.ToString().PadLeft(4, '0');
             return strRet;

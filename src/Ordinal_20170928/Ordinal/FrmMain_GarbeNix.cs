@@ -155,7 +155,7 @@ namespace Ordinal
         {
             cmd = new NpgsqlCommand("select diengiai from current.dmphankhu where module =:module and phankhu =:phankhu", conn);
             cmd.Parameters.AddWithValue("module", pModule);
-            cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+            cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
 
             return (cmd.ExecuteScalar() + "");
         }
@@ -213,7 +213,7 @@ namespace Ordinal
             sWhere += " and date_part('year',ngaykcb)  = " + nTimeSystem.Year;
 
             cmd = new NpgsqlCommand("select max(so) from current.ordinal where phankhu =:phankhu" + sWhere, conn);
-            cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+            cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
 
             return cmd.ExecuteScalar() + "";
         }
@@ -227,7 +227,7 @@ namespace Ordinal
             sWhere += " and date_part('year',ngaykcb)  = " + nTimeSystem.Year;
 
             cmd = new NpgsqlCommand("select denso from current.ordinal where phankhu =:phankhu" + sWhere, conn);
-            cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+            cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
 
             return cmd.ExecuteScalar() + "";
         }
@@ -322,7 +322,7 @@ namespace Ordinal
                 cmd = new NpgsqlCommand(cmdText, conn);
                 cmd.Parameters.AddWithValue("so", pSo);
                 cmd.Parameters.AddWithValue("tenmayw", pTenMayW);
-                cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
 
                 if (cmd.ExecuteNonQuery() == 0)
                 {
@@ -332,7 +332,7 @@ namespace Ordinal
 
                     cmd = new NpgsqlCommand(cmdText, conn);
                     cmd.Parameters.AddWithValue("tenmayw", pTenMayW);
-                    cmd.Parameters.AddWithValue("phankhu", pPhanKhu);
+                    cmd.Parameters.AddWithValue("phankhu", Convert.ToDecimal(pPhanKhu));
                     cmd.Parameters.AddWithValue("ngaykcb", nTimeSystem.Date);
                     cmd.Parameters.AddWithValue("so", pSo);
 
