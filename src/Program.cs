@@ -23,7 +23,10 @@ namespace Ordinal
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run").Close();
 
             Type form = typeof(Program).Assembly.GetType("Ordinal." + (args.Length > 0 ? args[0] : "FrmMain"), true);
-            Application.Run((Form)Activator.CreateInstance(form, args.Skip(1).ToArray<object>()));
+            var main = (Form)Activator.CreateInstance(form, args.Skip(1).ToArray<object>());
+            // A main window that disposes itself ends the program on Windows; Mono's loop needs telling.
+            main.Disposed += (s, e) => Application.ExitThread();
+            Application.Run(main);
         }
     }
 }

@@ -78,7 +78,12 @@ namespace Ordinal.Tests
                 g.CurrentCell.Value = "Register";
                 g.CurrentCell = Row(2).Cells["diengiai"];
                 Find<Button>(d, "btnXoa").PerformClick();
-                ((DataTable)g.DataSource).Rows.Add(6m, "PK SAU", "Ordinal");
+                Find<Button>(d, "btnThem").PerformClick();
+                g.CurrentCell.Value = 6m;
+                g.CurrentCell = g.CurrentRow.Cells["diengiai"];
+                g.CurrentCell.Value = "PK SAU";
+                g.CurrentCell = g.CurrentRow.Cells["module"];
+                g.CurrentCell.Value = "Ordinal";
                 Find<Button>(d, "btnLuu").PerformClick();
                 Find<Button>(d, "btnThoat").PerformClick();
             }));

@@ -11,10 +11,12 @@ namespace List.FormsV2
 {
     /// <summary>The catalogue editor: the rows of a select under the captions given (in the select's column order);
     /// each column named in the combos is picked from a drop-down of its query (value: first column, shown: last);
-    /// "Lưu" saves the rows added, edited and deleted to the table, keyed by the first column.</summary>
+    /// "Thêm" adds a row, "Xóa" deletes the current one, "Lưu" saves the rows added, edited and deleted to the table,
+    /// keyed by the first column.</summary>
     public class FrmDanhMuc : Form
     {
-        public GridEX dgDanhMuc = new GridEX { Name = "dgDanhMuc", Dock = DockStyle.Fill };
+        public GridEX dgDanhMuc = new GridEX { Name = "dgDanhMuc", Dock = DockStyle.Fill, AllowUserToAddRows = false };
+        private readonly Button btnThem = new Button { Name = "btnThem", Text = "Thêm", Width = 90 };
         private readonly Button btnXoa = new Button { Name = "btnXoa", Text = "Xóa", Width = 90 };
         private readonly Button btnLuu = new Button { Name = "btnLuu", Text = "Lưu", Width = 90 };
         private readonly Button btnThoat = new Button { Name = "btnThoat", Text = "Thoát", Width = 90 };
@@ -30,9 +32,10 @@ namespace List.FormsV2
             Width = 700;
             Height = 450;
             var panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-            panel.Controls.AddRange(new Control[] { btnThoat, btnLuu, btnXoa });
+            panel.Controls.AddRange(new Control[] { btnThoat, btnLuu, btnXoa, btnThem });
             Controls.Add(dgDanhMuc);
             Controls.Add(panel);
+            btnThem.Click += btnThem_Click;
             btnXoa.Click += btnXoa_Click;
             btnLuu.Click += btnLuu_Click;
             btnThoat.Click += (s, e) => Close();
@@ -63,9 +66,16 @@ namespace List.FormsV2
             }
         }
 
+        private void btnThem_Click(object sender, EventArgs e)
+        {
+            DataRow r = dt.NewRow();
+            dt.Rows.Add(r);
+            dgDanhMuc.CurrentCell = dgDanhMuc.Rows.Cast<DataGridViewRow>().First(x => ((DataRowView)x.DataBoundItem).Row == r).Cells[0];
+        }
+
         private void btnXoa_Click(object sender, EventArgs e)
         {
-            if (dgDanhMuc.CurrentRow != null && !dgDanhMuc.CurrentRow.IsNewRow)
+            if (dgDanhMuc.CurrentRow != null)
                 ((DataRowView)dgDanhMuc.CurrentRow.DataBoundItem).Delete();
         }
 
