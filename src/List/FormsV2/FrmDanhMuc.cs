@@ -71,6 +71,7 @@ namespace List.FormsV2
             DataRow r = dt.NewRow();
             dt.Rows.Add(r);
             dgDanhMuc.CurrentCell = dgDanhMuc.Rows.Cast<DataGridViewRow>().First(x => ((DataRowView)x.DataBoundItem).Row == r).Cells[0];
+            dgDanhMuc.Focus();
         }
 
         private void btnXoa_Click(object sender, EventArgs e)
