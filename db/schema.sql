@@ -53,3 +53,27 @@ create table current.xtrareport (
     nguoisua  varchar,
     primary key (tenreport, module)
 );
+
+-- issue 6
+-- A zone locked on the reception kiosks reads '1' (the settings dialogs compare lock's text with "1").
+alter table current.dmphankhu alter column lock type numeric using case when lock then 1 else 0 end;
+
+-- Departments (FrmCauHinhV2 "Chọn khoa": loaidv 1 and dieutri '1' are the treating departments).
+create table current.dmdonvi (
+    madv    varchar primary key,
+    tendv   varchar,
+    loaidv  numeric,
+    dieutri varchar
+);
+
+-- The survey (phiếu khảo sát): the answers a patient can give, and the feedback received.
+create table current.dmfeedback (
+    ma      numeric primary key,
+    noidung varchar
+);
+
+create table current.feedback (
+    ngay   timestamp default localtimestamp,
+    ma     numeric,
+    ghichu varchar
+);

@@ -13,3 +13,12 @@ insert into current.dmphankhu (phankhu, diengiai, module) values
     (1, 'Phòng khám 1', 'Ordinal'),
     (2, 'Phòng khám 2', 'Ordinal'),
     (3, 'Phòng khám 3', 'Ordinal');
+
+-- issue 6: the reception counters of the kiosk settings dialogs and one department.
+insert into current.dmphankhu (phankhu, diengiai, module, lock) values
+    (91, 'Quầy tiếp nhận 1', 'Ordinal', 0),
+    (92, 'Quầy tiếp nhận 2', 'Ordinal', 0),
+    (93, 'Quầy tiếp nhận 3', 'Ordinal', 0),
+    (94, 'Quầy tiếp nhận 4', 'Ordinal', 0),
+    (95, 'Quầy tiếp nhận 5', 'Ordinal', 0);
+insert into current.dmdonvi (madv, tendv, loaidv, dieutri) values ('K01', 'KHOA KHÁM BỆNH', 1, '1');

@@ -103,7 +103,7 @@ namespace Ordinal
         {
             try
             {
-                string sql = " SELECT *  FROM current.dmphankhu  WHERE module = 'ordinal' ";
+                string sql = " SELECT *  FROM current.dmphankhu  WHERE module = 'Ordinal' ";
                 DataTable tbl = NpgsqlHelper.ExecuteDataTable(conn, CommandType.Text, sql);
                 if (tbl.Rows.Count > 0)
                 {

@@ -1,0 +1,52 @@
+using System.Data;
+using System.Windows.Forms;
+using Npgsql;
+
+namespace DH.Feedback.Forms
+{
+    /// <summary>Edits the feedback catalogue current.dmfeedback (the answers a patient can give
+    /// on the survey): rows are added, changed or deleted in the grid and saved by "Lưu".</summary>
+    public class FrmDmFeedBack : Form
+    {
+        private readonly DataGridView dgFeedback = new DataGridView { Name = "dgFeedback", Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly Button btnLuu = new Button { Name = "btnLuu", Text = "Lưu", Width = 90 };
+        private readonly Button btnDong = new Button { Name = "btnDong", Text = "Đóng", Width = 90, DialogResult = DialogResult.Cancel };
+        private readonly NpgsqlDataAdapter da;
+        private readonly DataTable dt = new DataTable();
+
+        public FrmDmFeedBack(NpgsqlConnection conn)
+        {
+            Text = "Cấu hình phiếu khảo sát";
+            StartPosition = FormStartPosition.CenterParent;
+            ShowInTaskbar = false;
+            ClientSize = new System.Drawing.Size(560, 380);
+            var pnl = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+            pnl.Controls.AddRange(new Control[] { btnDong, btnLuu });
+            Controls.Add(dgFeedback);
+            Controls.Add(pnl);
+            CancelButton = btnDong;
+
+            da = new NpgsqlDataAdapter("select ma, noidung from current.dmfeedback order by ma", conn);
+            new NpgsqlCommandBuilder(da);
+            da.Fill(dt);
+            dgFeedback.DataSource = dt;
+            dgFeedback.Columns["ma"].HeaderText = "Mã";
+            dgFeedback.Columns["noidung"].HeaderText = "Nội dung";
+            btnLuu.Click += btnLuu_Click;
+        }
+
+        private void btnLuu_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                dgFeedback.EndEdit();
+                BindingContext[dt].EndCurrentEdit();
+                da.Update(dt);
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show("Không lưu được: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
