@@ -8,7 +8,7 @@ namespace DH.Feedback.Forms
     /// on the survey): rows are added, changed or deleted in the grid and saved by "Lưu".</summary>
     public class FrmDmFeedBack : Form
     {
-        private readonly DataGridView dgFeedback = new DataGridView { Name = "dgFeedback", Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly DataGridView dgFeedback = new DataGridView { Name = "dgFeedback", Dock = DockStyle.Fill, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false };
         private readonly Button btnLuu = new Button { Name = "btnLuu", Text = "Lưu", Width = 90 };
         private readonly Button btnDong = new Button { Name = "btnDong", Text = "Đóng", Width = 90, DialogResult = DialogResult.Cancel };
         private readonly NpgsqlDataAdapter da;
@@ -29,9 +29,9 @@ namespace DH.Feedback.Forms
             da = new NpgsqlDataAdapter("select ma, noidung from current.dmfeedback order by ma", conn);
             new NpgsqlCommandBuilder(da);
             da.Fill(dt);
+            dgFeedback.Columns.Add(new DataGridViewTextBoxColumn { Name = "ma", DataPropertyName = "ma", HeaderText = "Mã", FillWeight = 25 });
+            dgFeedback.Columns.Add(new DataGridViewTextBoxColumn { Name = "noidung", DataPropertyName = "noidung", HeaderText = "Nội dung" });
             dgFeedback.DataSource = dt;
-            dgFeedback.Columns["ma"].HeaderText = "Mã";
-            dgFeedback.Columns["noidung"].HeaderText = "Nội dung";
             btnLuu.Click += btnLuu_Click;
         }
 
@@ -41,6 +41,7 @@ namespace DH.Feedback.Forms
             {
                 dgFeedback.EndEdit();
                 BindingContext[dt].EndCurrentEdit();
+                foreach (DataRow row in dt.Select("ma is null and noidung is null", "", DataViewRowState.Added)) row.Delete();
                 da.Update(dt);
             }
             catch (System.Exception ex)

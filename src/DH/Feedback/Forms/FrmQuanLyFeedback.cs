@@ -17,6 +17,7 @@ namespace DH.Feedback.Forms
             Name = "dgFeedback", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
         };
+        private readonly Button btnDong = new Button { Name = "btnDong", Text = "Đóng", Width = 90, DialogResult = DialogResult.Cancel, Margin = new Padding(20, 3, 0, 0) };
         private readonly NpgsqlConnection conn;
 
         public FrmQuanLyFeedback(DateTime tuNgay, NpgsqlConnection conn)
@@ -27,7 +28,8 @@ namespace DH.Feedback.Forms
             ShowInTaskbar = false;
             ClientSize = new System.Drawing.Size(640, 420);
             var pnl = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
-            pnl.Controls.AddRange(new Control[] { new Label { Text = "Từ ngày", AutoSize = true, Margin = new Padding(3, 6, 0, 0) }, dtpTuNgay, lblTong });
+            pnl.Controls.AddRange(new Control[] { new Label { Text = "Từ ngày", AutoSize = true, Margin = new Padding(3, 6, 0, 0) }, dtpTuNgay, lblTong, btnDong });
+            CancelButton = btnDong;
             Controls.Add(dgFeedback);
             Controls.Add(pnl);
             dtpTuNgay.Value = tuNgay.Date;
