@@ -24,7 +24,7 @@ create table current.dmphankhu (
     phankhu  numeric primary key,
     diengiai varchar,
     module   varchar,
-    lock     boolean,
+    lock     numeric, -- 1: locked on the reception kiosks (the settings dialogs compare its text with "1")
     loai     numeric
 );
 
@@ -58,4 +58,25 @@ create table current.xtrareport (
 -- The modules set up on the machines (the zone catalogue picks a zone's module from them).
 create table current.cauhinhmay (
     module varchar
+);
+
+-- issue 6
+-- Departments (FrmCauHinhV2 "Chọn khoa": loaidv 1 and dieutri '1' are the treating departments).
+create table current.dmdonvi (
+    madv    varchar primary key,
+    tendv   varchar,
+    loaidv  numeric,
+    dieutri varchar
+);
+
+-- The survey (phiếu khảo sát): the answers a patient can give, and the feedback received.
+create table current.dmfeedback (
+    ma      numeric primary key,
+    noidung varchar
+);
+
+create table current.feedback (
+    ngay   timestamp default localtimestamp,
+    ma     numeric,
+    ghichu varchar
 );

@@ -19,3 +19,11 @@ insert into current.cauhinhmay (module) values ('Register');
 insert into current.dmphankhu (phankhu, diengiai, module) values
     (4, 'Bàn tiếp nhận 1', 'Register'),
     (5, 'Bàn tiếp nhận 2', 'Register');
+-- issue 6: the reception counters of the kiosk settings dialogs and one department.
+insert into current.dmphankhu (phankhu, diengiai, module, lock) values
+    (91, 'Quầy tiếp nhận 1', 'Ordinal', 0),
+    (92, 'Quầy tiếp nhận 2', 'Ordinal', 0),
+    (93, 'Quầy tiếp nhận 3', 'Ordinal', 0),
+    (94, 'Quầy tiếp nhận 4', 'Ordinal', 0),
+    (95, 'Quầy tiếp nhận 5', 'Ordinal', 0);
+insert into current.dmdonvi (madv, tendv, loaidv, dieutri) values ('K01', 'KHOA KHÁM BỆNH', 1, '1');
