@@ -53,3 +53,183 @@ create table current.xtrareport (
     nguoisua  varchar,
     primary key (tenreport, module)
 );
+
+-- issue 7: the kiosk (FrmChonPhongKham, FrmThanhToanQR)
+create schema if not exists datlichkham;
+
+-- Rooms: examination rooms (khoakb 1) shown on the kiosk (showkiosk 1), dịch vụ (1) or thu phí
+-- (0), and the last number handed out in each (succhua).
+create table current.dmphong (
+    maphong   varchar primary key,
+    tenphong  varchar,
+    madv      varchar,
+    sophong   integer,
+    khoakb    integer default 0,
+    dichvu    integer default 0,
+    showkiosk integer default 0,
+    xoa       integer default 0,
+    succhua   numeric default 0
+);
+
+-- Đối tượng (patient categories): whether BHYT pays (bhyt 1, 2) and their examination service.
+create table current.dmdoituong (
+    madt   varchar primary key,
+    tendt  varchar,
+    bhyt   integer default 0,
+    macls  varchar
+);
+
+-- Services (CLS) of each kind (loai 2: examination) with their prices.
+create table current.dmcls (
+    macls   varchar,
+    loai    varchar,
+    tencls  varchar,
+    giadv   numeric default 0,
+    giadan  numeric default 0,
+    giabh   numeric default 0,
+    giabhdm numeric default 0,
+    bhyt    integer default 0,
+    tyle_tt numeric default 0,
+    primary key (macls, loai)
+);
+
+-- BHYT card letter codes: the first two letters and the level (third character).
+create table current.dmchucai (
+    machucai varchar,
+    muc      varchar,
+    sotltt   integer,
+    ptthu    numeric,
+    primary key (machucai, muc)
+);
+
+create table current.dmxa4750 (
+    id    varchar primary key,
+    tenxa varchar
+);
+
+create table current.dmbenhnhan (
+    mabn     varchar primary key,
+    holot    varchar,
+    ten      varchar,
+    ngaysinh date,
+    gioitinh integer,
+    diachi   varchar,
+    cmnd     varchar,
+    madtuong varchar,
+    bhxh     varchar,
+    maqg     varchar,
+    madt     varchar,
+    matg     varchar,
+    manghe   varchar,
+    maxa     varchar
+);
+
+create table current.dmthebhyt (
+    mabn     varchar,
+    mathe    varchar,
+    ngaybd   date,
+    ngaykt   date,
+    mabvdk   varchar,
+    mabvkb   varchar,
+    manoicap varchar,
+    macc     varchar,
+    namkt    varchar,
+    themoi   varchar,
+    khoa     varchar
+);
+
+-- Patient and visit codes taken by the reception (tam) and handed out (dacap).
+create table current.sobn (
+    mabn  varchar primary key,
+    tam   boolean,
+    dacap boolean
+);
+
+create table current.sokb (
+    makb  varchar primary key,
+    tam   boolean,
+    dacap boolean
+);
+
+-- Registrations: a visit's number (sott) in its room.
+create table current.psdangky (
+    mabn        varchar,
+    makb        varchar,
+    sott        integer,
+    mathe       varchar,
+    madv        varchar,
+    maphong     varchar,
+    taikhoan    varchar,
+    thangkt     varchar,
+    namkt       varchar,
+    ghichu      varchar,
+    madt        varchar,
+    tuoi        integer,
+    dvttuoi     varchar,
+    tienck      numeric,
+    ngaydk      timestamp,
+    mabvkb      varchar,
+    maphongbd   varchar,
+    khamdv      integer,
+    mabvdk      varchar,
+    ngaybd      date,
+    ngaykt      date,
+    macc        varchar,
+    luongtt     numeric,
+    tienthu     numeric,
+    manoicap    varchar,
+    tienthu_ktc numeric,
+    ptthu       numeric,
+    tuyenbv     integer,
+    quetcccd    integer
+);
+
+create table current.khambenh (
+    mabn    varchar,
+    makb    varchar,
+    sott    integer,
+    ngaykcb date,
+    madv    varchar,
+    maphong varchar,
+    thangkt varchar,
+    namkt   varchar,
+    xoa     varchar,
+    ngayxoa timestamp
+);
+
+-- Services ordered for a visit; paid by QR: pay_type QRCODE and the payment id.
+create table current.chidinhcls (
+    mabn      varchar,
+    makb      varchar,
+    madt      varchar,
+    madv      varchar,
+    maphong   varchar,
+    ngaykcb   timestamp,
+    macls     varchar,
+    soluong   numeric,
+    dongia    numeric,
+    giabh     numeric,
+    thanhtien numeric,
+    chenhlech numeric,
+    dichvu    integer,
+    taikhoan  varchar,
+    thangkt   varchar,
+    namkt     varchar,
+    mathe     varchar,
+    giabhdm   varchar,
+    tile      numeric,
+    pay_type  varchar,
+    pay_payid varchar,
+    xoa       varchar,
+    ngayxoa   timestamp
+);
+
+-- QR payment orders; the bank confirms one by status CONFIRMED.
+create table datlichkham.dangkykol (
+    id        integer,
+    orderid   varchar,
+    hisid     varchar,
+    feeamount numeric,
+    xoa       integer,
+    status    varchar
+);

@@ -13,3 +13,22 @@ insert into current.dmphankhu (phankhu, diengiai, module) values
     (1, 'Phòng khám 1', 'Ordinal'),
     (2, 'Phòng khám 2', 'Ordinal'),
     (3, 'Phòng khám 3', 'Ordinal');
+
+-- issue 7: the kiosk's rooms, đối tượng, examination prices and parameters.
+insert into current.dmphong (maphong, tenphong, madv, sophong, khoakb, dichvu, showkiosk) values
+    ('P101', 'PHÒNG KHÁM 101', 'KKB', 101, 1, 0, 1),
+    ('P102', 'PHÒNG KHÁM 102', 'KKB', 102, 1, 0, 1),
+    ('P201', 'PHÒNG KHÁM DỊCH VỤ 201', 'KKB', 201, 1, 1, 1);
+insert into current.dmdoituong (madt, tendt, bhyt, macls) values
+    ('01', 'Bảo hiểm y tế', 1, 'KB'),
+    ('03', 'Bảo hiểm y tế trái tuyến', 2, 'KB'),
+    ('06', 'Thu phí', 0, 'KB');
+insert into current.dmcls (macls, loai, tencls, giadv, giadan, giabh, giabhdm, bhyt, tyle_tt) values
+    ('KB', '2', 'Khám bệnh', 150000, 50000, 30500, 30500, 1, 100);
+insert into current.system (tents, giatri) values
+    ('ngaylv', to_char(current_date, 'DD/MM/YYYY')),
+    ('thanglv', to_char(current_date, 'MM/YYYY')),
+    ('luongtt', '2340000'),
+    ('ptramthu', '15'),
+    ('tuyenbv', '3'),
+    ('manoicap', '01');

@@ -318,6 +318,7 @@ namespace Ordinal
             // timer1
             // 
             this.timer1.Interval = 1000;
+            this.timer1.Enabled = true;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // panelMain

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Xml.Linq;
 using System.IO;
 
-namespace UIThemeManager
+namespace Ordinal.UIThemeManager
 {
     public class ControlConfig
     {

@@ -32,7 +32,7 @@ namespace Ordinal
         public FrmThanhToanQR(string mabn, string hotenbn, string tenpk, string tencls, decimal amount)
         {
             InitializeComponent();
-            this.url_ThanhToanThanhCong = System.Windows.Forms.Application.StartupPath + "\\" + this.ThanhToanThanhCong + ".wav";
+            this.url_ThanhToanThanhCong = System.Windows.Forms.Application.StartupPath + Path.DirectorySeparatorChar + this.ThanhToanThanhCong + ".wav";
             this.mabn = mabn;
             this.hotenbn = hotenbn;
             this.tenpk = tenpk;
