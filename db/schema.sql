@@ -53,3 +53,38 @@ create table current.xtrareport (
     nguoisua  varchar,
     primary key (tenreport, module)
 );
+
+-- issue 5
+-- Patients received at the desk from their insurance card (FrmMain_JalteVel): one row a number
+-- handed out, today's only (earlier days are deleted).
+create table current.pstiepnhan (
+    mabn         varchar,
+    mathe        varchar,
+    hoten        varchar,
+    gioitinh     integer,
+    diachi       varchar,
+    mabv         varchar,
+    sott         integer,
+    uutien       integer,
+    ngaysinh     date,
+    tungay       date,
+    denngay      date,
+    ngaydk       date,
+    chiconamsinh numeric,
+    ngaygiodk    timestamp
+);
+
+-- Patients and their insurance cards (the kiosk's issue declares them too: either may come first).
+create table if not exists current.dmbenhnhan (mabn varchar primary key);
+alter table current.dmbenhnhan
+    add column if not exists holot    varchar,
+    add column if not exists ten      varchar,
+    add column if not exists ngaysinh date,
+    add column if not exists gioitinh integer,
+    add column if not exists diachi   varchar;
+
+create table if not exists current.dmthebhyt (mabn varchar, mathe varchar);
+alter table current.dmthebhyt
+    add column if not exists mabvdk varchar,
+    add column if not exists ngaybd date,
+    add column if not exists ngaykt date;

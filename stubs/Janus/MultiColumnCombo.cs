@@ -1,12 +1,17 @@
 // Stand-in for Janus GridEX's MultiColumnCombo (commercial, not served), built on ComboBox:
 // rows from DataSource, Value is the value member of the row chosen, Text its display member.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Janus.Windows.GridEX.EditControls
 {
-    public class MultiColumnCombo : ComboBox
+    public class MultiColumnCombo : ComboBox, ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public GridEXLayout DesignTimeLayout { get; set; }
 
         public ComboStyle ComboStyle

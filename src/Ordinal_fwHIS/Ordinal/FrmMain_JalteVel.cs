@@ -925,8 +925,8 @@ namespace Ordinal
             if (dtb != null && dtb.Rows.Count > 0)
             {
                 waiting("");
-                this.txtMabn.Text = dtb.Rows[0]["mabn"]?.ToString() ?? "";
-                this.txtThe.Text = dtb.Rows[0]["mathe"]?.ToString() ?? "";
+                this.txtMabn.Text = this.mabn = dtb.Rows[0]["mabn"]?.ToString() ?? "";
+                this.txtThe.Text = mathe = dtb.Rows[0]["mathe"]?.ToString() ?? "";
                 this.txtHoTen.Text = dtb.Rows[0]["hoten"]?.ToString() ?? "";
                 this.cboNgaySinh.Value = (DateTime)dtb.Rows[0]["ngaysinh"];
                 this.mcboGioiTinh.Value = dtb.Rows[0]["gioitinh"];
@@ -960,8 +960,8 @@ namespace Ordinal
         private void capSo_Click(object sender, EventArgs e)
         {
             this.waiting("");
-            this.txtMabn.Text = "";
-            this.txtThe.Text = "";
+            this.txtMabn.Text = mabn = "";
+            this.txtThe.Text = mathe = "";
             this.txtHoTen.Text = "";
             this.cboNgaySinh.Value = LibraryApp.ClsOtherMethods.GetDateTimeSystem();
             this.mcboGioiTinh.Value = 0;
