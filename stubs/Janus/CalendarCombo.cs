@@ -40,6 +40,7 @@ namespace Janus.Windows.CalendarCombo
             {
                 isNullDate = value;
                 CustomFormat = value ? " " : DATEFORMAT;
+                Invalidate();
             }
         }
 
@@ -52,6 +53,19 @@ namespace Janus.Windows.CalendarCombo
                 base.Value = value;
                 IsNullDate = false;
             }
+        }
+
+        /// <summary>A date chosen by the user shows again.</summary>
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            if (isNullDate) IsNullDate = false;
+            base.OnValueChanged(eventargs);
+        }
+
+        protected override void OnCloseUp(EventArgs eventargs)
+        {
+            if (isNullDate) IsNullDate = false;
+            base.OnCloseUp(eventargs);
         }
 
         public override string Text
