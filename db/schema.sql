@@ -260,3 +260,23 @@ create table datlichkham.dangkykol (
     xoa       integer,
     status    varchar
 );
+
+-- issue 5
+-- Patients received at the desk from their insurance card (FrmMain_JalteVel): one row a number
+-- handed out, today's only (earlier days are deleted).
+create table current.pstiepnhan (
+    mabn         varchar,
+    mathe        varchar,
+    hoten        varchar,
+    gioitinh     integer,
+    diachi       varchar,
+    mabv         varchar,
+    sott         integer,
+    uutien       integer,
+    ngaysinh     date,
+    tungay       date,
+    denngay      date,
+    ngaydk       date,
+    chiconamsinh numeric,
+    ngaygiodk    timestamp
+);
