@@ -54,13 +54,11 @@ create table current.xtrareport (
     primary key (tenreport, module)
 );
 
--- issue 4
 -- The modules set up on the machines (the zone catalogue picks a zone's module from them).
 create table current.cauhinhmay (
     module varchar
 );
 
--- issue 6
 -- Departments (FrmCauHinhV2 "Chọn khoa": loaidv 1 and dieutri '1' are the treating departments).
 create table current.dmdonvi (
     madv    varchar primary key,
@@ -81,7 +79,7 @@ create table current.feedback (
     ghichu varchar
 );
 
--- issue 7: the kiosk (FrmChonPhongKham, FrmThanhToanQR)
+-- The kiosk (FrmChonPhongKham, FrmThanhToanQR).
 create schema if not exists datlichkham;
 
 -- Rooms: examination rooms (khoakb 1) shown on the kiosk (showkiosk 1), dịch vụ (1) or thu phí
@@ -261,7 +259,6 @@ create table datlichkham.dangkykol (
     status    varchar
 );
 
--- issue 5
 -- Patients received at the desk from their insurance card (FrmMain_JalteVel): one row a number
 -- handed out, today's only (earlier days are deleted).
 create table current.pstiepnhan (

@@ -14,12 +14,11 @@ insert into current.dmphankhu (phankhu, diengiai, module) values
     (2, 'Phòng khám 2', 'Ordinal'),
     (3, 'Phòng khám 3', 'Ordinal');
 
--- issue 4
 insert into current.cauhinhmay (module) values ('Register');
 insert into current.dmphankhu (phankhu, diengiai, module) values
     (4, 'Bàn tiếp nhận 1', 'Register'),
     (5, 'Bàn tiếp nhận 2', 'Register');
--- issue 6: the reception counters of the kiosk settings dialogs and one department.
+-- The reception counters of the kiosk settings dialogs and one department.
 insert into current.dmphankhu (phankhu, diengiai, module, lock) values
     (91, 'Quầy tiếp nhận 1', 'Ordinal', 0),
     (92, 'Quầy tiếp nhận 2', 'Ordinal', 0),
@@ -27,7 +26,7 @@ insert into current.dmphankhu (phankhu, diengiai, module, lock) values
     (94, 'Quầy tiếp nhận 4', 'Ordinal', 0),
     (95, 'Quầy tiếp nhận 5', 'Ordinal', 0);
 insert into current.dmdonvi (madv, tendv, loaidv, dieutri) values ('K01', 'KHOA KHÁM BỆNH', 1, '1');
--- issue 7: the kiosk's rooms, đối tượng, examination prices and parameters.
+-- The kiosk's rooms, đối tượng, examination prices and parameters.
 insert into current.dmphong (maphong, tenphong, madv, sophong, khoakb, dichvu, showkiosk) values
     ('P101', 'PHÒNG KHÁM 101', 'KKB', 101, 1, 0, 1),
     ('P102', 'PHÒNG KHÁM 102', 'KKB', 102, 1, 0, 1),

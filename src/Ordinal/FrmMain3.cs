@@ -443,7 +443,7 @@ namespace Ordinal
 
         private void lblDonVi_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(e.Link.LinkData.ToString());
+            Process.Start("xdg-open", e.Link.LinkData.ToString());
         }
 
         private void mnuMayIn_Click(object sender, EventArgs e)

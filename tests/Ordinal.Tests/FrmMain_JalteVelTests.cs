@@ -109,8 +109,8 @@ namespace Ordinal.Tests
         public void PatientCodeAndEnter_LoadsPatientAndCard_Registers()
         {
             AddToday(3417);
-            Sql("insert into current.dmbenhnhan values ('BN0001', 'TRAN THI', 'BINH', '1950-03-04', 0, 'THON 2')");
-            Sql("insert into current.dmthebhyt values ('BN0001', 'HT2797900000001', '79029', '2026-01-01', '2026-12-31')");
+            Sql("insert into current.dmbenhnhan (mabn, holot, ten, ngaysinh, gioitinh, diachi) values ('BN0001', 'TRAN THI', 'BINH', '1950-03-04', 0, 'THON 2')");
+            Sql("insert into current.dmthebhyt (mabn, mathe, mabvdk, ngaybd, ngaykt) values ('BN0001', 'HT2797900000001', '79029', '2026-01-01', '2026-12-31')");
             var f = NewForm();
             Scan(f, Card("HT2797900000042", "NGUYEN VAN AN", "1940"));
             var since = DateTime.Now;
