@@ -7,6 +7,9 @@ namespace Ordinal
 {
     static class Program
     {
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern void _exit(int status);
+
         /// <summary>Ordinal.exe [FormName [arguments]]: the connection from the saved settings
         /// (FrmCauHinh when they are missing or fail), then the form of namespace Ordinal named, default FrmMain.</summary>
         [STAThread]
@@ -27,6 +30,9 @@ namespace Ordinal
             // A main window that disposes itself ends the program on Windows; Mono's loop needs telling.
             main.Disposed += (s, e) => Application.ExitThread();
             Application.Run(main);
+            // Mono's runtime cleanup can wait for ever on a WinForms finalizer stuck on the X connection:
+            // all is saved by now, so the process ends here.
+            _exit(0);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace LibraryApp
             AcceptButton = btnDongY;
             CancelButton = btnBoQua;
             btnDongY.Click += (s, e) => { XacNhan(); Close(); };
-            Shown += (s, e) => { sTaiKhoan = ""; txtMatKhau.Text = ""; txtTaiKhoan.Focus(); };
+            Shown += (s, e) => { sTaiKhoan = ""; txtMatKhau.Text = ""; txtTaiKhoan.Focus(); txtTaiKhoan.SelectAll(); };
         }
 
         private void XacNhan()
