@@ -133,13 +133,7 @@ namespace Ordinal.Tests
             Call(f, "btnIn_Left", null, EventArgs.Empty);
             Assert.Contains("KHU A", Printed(since, "VE BA KHU"));
 
-            WithDialogs(() => Call(f, "mnuCauHinh_Click", null, EventArgs.Empty), Login("admin", "admin"), ("FrmCauHinh", d =>
-            {
-                Find<TextBox>(d, "txtMayChu").Text = "127.0.0.1";
-                Find<TextBox>(d, "txtCSDL").Text = ClsConnection.conn.Database;
-                Find<TextBox>(d, "txtMatKhau").Text = "postgres";
-                Find<Button>(d, "btnLuu").PerformClick();
-            }));
+            WithDialogs(() => Call(f, "mnuCauHinh_Click", null, EventArgs.Empty), Login("admin", "admin"), DatabaseSettings("127.0.0.1"));
             Assert.Contains("Host=127.0.0.1", ClsConnection.SavedConnectionString());
         }
 

@@ -139,13 +139,7 @@ namespace Ordinal.Tests
             WithDialogs(() => Call(f, "mnuCauHinh_Click", null, EventArgs.Empty), Login("nhanvien", "nv"));
             Assert.Null(ClsConnection.SavedConnectionString());
 
-            WithDialogs(() => Call(f, "mnuCauHinh_Click", null, EventArgs.Empty), Login("admin", "admin"), ("FrmCauHinh", d =>
-            {
-                Find<TextBox>(d, "txtMayChu").Text = "127.0.0.1";
-                Find<TextBox>(d, "txtCSDL").Text = ClsConnection.conn.Database;
-                Find<TextBox>(d, "txtMatKhau").Text = "postgres";
-                Find<Button>(d, "btnLuu").PerformClick();
-            }));
+            WithDialogs(() => Call(f, "mnuCauHinh_Click", null, EventArgs.Empty), Login("admin", "admin"), DatabaseSettings("127.0.0.1"));
             Assert.Contains("Host=127.0.0.1", ClsConnection.SavedConnectionString());
         }
 

@@ -130,6 +130,18 @@ namespace Ordinal.Tests
             });
         }
 
+        /// <summary>The database settings dialog answered with the test database on the host given.</summary>
+        public static (string, Action<Form>) DatabaseSettings(string host)
+        {
+            return ("FrmCauHinh", f =>
+            {
+                Find<TextBox>(f, "txtMayChu").Text = host;
+                Find<TextBox>(f, "txtCSDL").Text = ClsConnection.conn.Database;
+                Find<TextBox>(f, "txtMatKhau").Text = "postgres";
+                Find<Button>(f, "btnLuu").PerformClick();
+            });
+        }
+
         public static (string, Action<Form>) Dismiss(string type)
         {
             return (type, f => f.Close());
