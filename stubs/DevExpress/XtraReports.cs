@@ -44,7 +44,6 @@ namespace DevExpress.XtraReports.UI
         public List<Band> Bands { get; } = new List<Band>();
         public string Name { get; set; }
         public string DisplayName { get; set; }
-        public string PrinterName { get; set; } = "";
         public int PageWidth { get; set; } = 300;
 
         public IEnumerable<XRControl> AllControls()
@@ -136,8 +135,6 @@ namespace DevExpress.XtraReports.UI
             this.fields = fields ?? new Dictionary<string, string>();
         }
 
-        public Form DesignForm { get; private set; }
-
         /// <summary>Shows the designer; true when the user saved the layout.</summary>
         public bool ShowDesignerDialog()
         {
@@ -150,13 +147,13 @@ namespace DevExpress.XtraReports.UI
             var list = new ListBox { Name = "lstFields", Dock = DockStyle.Right, Width = 220 };
             foreach (var f in fields) list.Items.Add("[" + f.Key + "] " + f.Value);
             var save = new Button { Name = "btnSave", Text = "Lưu", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-            DesignForm = new Form { Text = report.DisplayName ?? report.Name, Width = 800, Height = 400, AcceptButton = save };
-            DesignForm.Controls.Add(grid);
-            DesignForm.Controls.Add(list);
-            DesignForm.Controls.Add(save);
-            using (DesignForm)
+            var designForm = new Form { Text = report.DisplayName ?? report.Name, Width = 800, Height = 400, AcceptButton = save };
+            designForm.Controls.Add(grid);
+            designForm.Controls.Add(list);
+            designForm.Controls.Add(save);
+            using (designForm)
             {
-                if (DesignForm.ShowDialog() != DialogResult.OK) return false;
+                if (designForm.ShowDialog() != DialogResult.OK) return false;
                 grid.EndEdit();
                 for (int i = 0; i < controls.Count; i++)
                 {

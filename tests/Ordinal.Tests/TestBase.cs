@@ -70,11 +70,6 @@ namespace Ordinal.Tests
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
-        public static void Set(object target, string field, object value)
-        {
-            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
-        }
-
         /// <summary>Calls a handler or method of the form by name, as its control would.</summary>
         public static object Call(object target, string method, params object[] args)
         {
