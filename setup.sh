@@ -16,6 +16,7 @@ command -v cupsd >/dev/null || need="$need cups"
 command -v gcc >/dev/null || need="$need gcc"
 command -v xdg-open >/dev/null || need="$need xdg-utils"
 command -v pdftotext >/dev/null || need="$need poppler-utils"
+command -v openbox >/dev/null || need="$need openbox"
 if [ -n "$need" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null

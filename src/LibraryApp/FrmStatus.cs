@@ -29,5 +29,11 @@ namespace LibraryApp
             Show();
             Refresh();
         }
+
+        /// <summary>Under Mono, Form.Close does not take the box away while a modal window runs; Dispose does.</summary>
+        public new void Close()
+        {
+            Dispose();
+        }
     }
 }

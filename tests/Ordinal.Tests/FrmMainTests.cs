@@ -174,14 +174,27 @@ namespace Ordinal.Tests
             var f = NewMain();
             Assert.True(Get<Button>(f, "btnBatSo").Visible);
             var since = DateTime.Now;
-            WithDialogs(() => Call(f, "btnBatSo_Click", null, EventArgs.Empty), ("FrmMain_PhuSanCT_Stt", d =>
+            // The busy box stayed up only where a window manager makes the modal window the active one.
+            var windowManager = System.Diagnostics.Process.Start("openbox");
+            FrmStatus busy = null;
+            try
             {
-                var button = Find<Button>(d, "btnBatSo");
-                Call(d, "btnBatSo_MouseDown", button, new System.Windows.Forms.MouseEventArgs(MouseButtons.Middle, 1, 5, 5, 0));
-                Assert.Equal("001", button.Text);
-                Assert.Equal(1m, Scalar("select so from current.ordinal"));
-                d.Close();
-            }));
+                WithDialogs(() => Call(f, "btnBatSo_Click", null, EventArgs.Empty), ("FrmMain_PhuSanCT_Stt", d =>
+                {
+                    var button = Find<Button>(d, "btnBatSo");
+                    for (int i = 0; i < 50 && Form.ActiveForm != d; i++) { d.Activate(); Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    Call(d, "btnBatSo_MouseDown", button, new System.Windows.Forms.MouseEventArgs(MouseButtons.Middle, 1, 5, 5, 0));
+                    Assert.Equal("001", button.Text);
+                    Assert.Equal(1m, Scalar("select so from current.ordinal"));
+                    busy = Get<FrmStatus>(d, "f");
+                    d.Close();
+                }));
+            }
+            finally
+            {
+                windowManager.Kill();
+            }
+            Assert.True(busy.IsDisposed);
             Assert.NotNull(Printed(since, "001"));
             Assert.NotNull(Printed(since, "002"));
             Assert.Equal(2m, Scalar("select so from current.ordinal"));
