@@ -30,6 +30,9 @@ namespace Ordinal
             // A main window that disposes itself ends the program on Windows; Mono's loop needs telling.
             main.Disposed += (s, e) => Application.ExitThread();
             Application.Run(main);
+            // Mono writes registry changes (the Run value of "Khởi động cùng Window") a few seconds late or at a
+            // normal exit, which _exit skips: they are written here.
+            Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run").Flush();
             // Mono's runtime cleanup can wait for ever on a WinForms finalizer stuck on the X connection:
             // all is saved by now, so the process ends here.
             _exit(0);
