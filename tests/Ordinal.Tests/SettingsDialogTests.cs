@@ -100,6 +100,7 @@ namespace Ordinal.Tests
 
             f = OpenDialog(name);
             Assert.Equal(3m, Get<NumericUpDown>(f, "numSoChuSo").Value);
+            Assert.Equal(15m, Get<NumericUpDown>(f, "numPhut").Value);
             Assert.True(Get<RadioButton>(f, "optXacDinh").Checked);
             Assert.Equal(70, Get<IntegerUpDown>(f, "txtTuoiLon").Value);
             Assert.True(Get<RadioButton>(f, "opKhongIn").Checked);
@@ -150,13 +151,22 @@ namespace Ordinal.Tests
             Sql("insert into current.dmfeedback values (1, 'HAI LONG')");
             Sql("insert into current.feedback values (localtimestamp, 1, 'TODAY'), (localtimestamp - interval '3 days', 1, 'OLD')");
             var f = OpenDialog("FrmCauHinhV2");
+            string error = null;
             WithDialogs(() => Call(f, "btnfeedback_Click", null, EventArgs.Empty), ("FrmDmFeedBack", d =>
             {
-                ((DataTable)Find<DataGridView>(d, "dgFeedback").DataSource).Rows.Add(2, "KHONG HAI LONG");
+                var grid = Find<DataGridView>(d, "dgFeedback");
+                foreach (var (ma, noidung) in new[] { (2, "KHONG HAI LONG"), (3, "BINH THUONG"), (1, "TRUNG MA") })
+                {
+                    Find<Button>(d, "btnThem").PerformClick();
+                    grid.CurrentRow.Cells["ma"].Value = ma;
+                    grid.CurrentRow.Cells["noidung"].Value = noidung;
+                    if (ma == 3) Find<Button>(d, "btnLuu").PerformClick();
+                }
                 Find<Button>(d, "btnLuu").PerformClick();
                 d.Close();
-            }));
-            Assert.Equal("KHONG HAI LONG", Scalar("select noidung from current.dmfeedback where ma = 2"));
+            }), ("MessageBoxForm", m => { error = Get<string>(m, "msgbox_text"); m.Close(); }));
+            Assert.Equal("1 HAI LONG|2 KHONG HAI LONG|3 BINH THUONG", Scalar("select string_agg(ma || ' ' || noidung, '|' order by ma) from current.dmfeedback"));
+            Assert.Contains("23505", error);
 
             var listed = new List<string>();
             WithDialogs(() => Call(f, "btnquanlyfb_Click", null, EventArgs.Empty), ("FrmQuanLyFeedback", d =>

@@ -368,6 +368,14 @@ namespace Ordinal
             {
                 numSoChuSo.Value = 4;
             }
+            if (fConfig.GetValue("Ordinal", "phut", "") != "")
+            {
+                numPhut.Value = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "phut", "60")));
+            }
+            else
+            {
+                numPhut.Value = 60;
+            }
             if (fConfig.GetValue("Ordinal", "tuoinho", "") != "")
             {
                 int tuoinho = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "tuoinho", "6")));
