@@ -24,9 +24,9 @@ namespace Ordinal.Tests
         }
 
         /// <summary>The kiosk as the start opens it for a patient.</summary>
-        private FrmChonPhongKham Kiosk(string madt, string mathe, int qr = 0)
+        private FrmChonPhongKham Kiosk(string madt, string mathe, int qr = 0, string mabn = "BN001", string makb = "KB001", string cccd = "079090000001")
         {
-            return Open(new FrmChonPhongKham("BN001", "KB001", "NGUYEN VAN", "AN", "01/02/1990", "1", madt, mathe, qr.ToString()));
+            return Open(new FrmChonPhongKham(mabn, makb, "NGUYEN VAN", "AN", "01/02/1990", "1", madt, mathe, qr.ToString(), cccd));
         }
 
         private static Button[] Rooms(FrmChonPhongKham f)
@@ -86,6 +86,13 @@ namespace Ordinal.Tests
             Assert.Equal("NGUYEN VAN AN", Scalar("select holot || ' ' || ten from current.dmbenhnhan where mabn = 'BN001'"));
             Assert.Equal(2L, Scalar("select (select count(*) from current.sobn where dacap) + (select count(*) from current.sokb where dacap)"));
             Assert.Contains("PHONG KHAM 101", Printed(since, "0005"));
+
+            Sql("insert into current.sobn values ('BN002', true, false); insert into current.sokb values ('KB002', true, false)");
+            var second = Kiosk("01", "DN4010000000002", 0, "BN002", "KB002", "079090000002");
+            Call(second, "btnKhamThuPhi_Click", null, EventArgs.Empty);
+            Rooms(second)[0].PerformClick();
+            Call(second, "btnThanhToan_Click", null, EventArgs.Empty);
+            Assert.Equal("BN002|BN002|BN002", Scalar("select concat_ws('|', (select mabn from current.psdangky where makb = 'KB002'), (select mabn from current.khambenh where makb = 'KB002'), (select mabn from current.chidinhcls where makb = 'KB002'))"));
         }
 
         [Fact]
@@ -120,6 +127,7 @@ namespace Ordinal.Tests
         [Fact]
         public void Fee_BackDeletesOrder_PayAtDeskSavesUnpaid()
         {
+            Sql("update current.system set giatri = '92004' where tents = 'mabvbh'");
             Sql("update current.dmphong set succhua = 30 where maphong = 'P101'");
             var f = Kiosk("06", "");
             Call(f, "btnKhamThuPhi_Click", null, EventArgs.Empty);
@@ -131,7 +139,7 @@ namespace Ordinal.Tests
             var since = DateTime.Now;
             WithDialogs(() => Call(f, "btnThanhToan_Click", null, EventArgs.Empty), ("FrmThanhToanQR", qr => Find<Button>(qr, "btnThanhToanTaiQuay").PerformClick()));
             Assert.True(f.IsDisposed);
-            Assert.Equal("31||", Scalar("select concat_ws('|', sott, pay_type, pay_payid) from current.psdangky p join current.chidinhcls c using (makb)"));
+            Assert.Equal("31|||t", Scalar("select concat_ws('|', sott, pay_type, pay_payid, mabvdk is null and ngaybd is null and ngaykt is null) from current.psdangky p join current.chidinhcls c using (makb)"));
             Assert.Contains("PHONG KHAM 101", Printed(since, "0031"));
         }
 

@@ -915,7 +915,7 @@ namespace Ordinal
 
                 for (int i = 0; i < fieldNames.Length; i++)
                 {
-                    cmd.Parameters.AddWithValue(fieldNames[i], values[i]);
+                    cmd.Parameters.AddWithValue(fieldNames[i], values[i] ?? DBNull.Value);
 
                 }
                 cmd.Transaction = pTrans;
