@@ -44,7 +44,7 @@ namespace XtraRPT
             Print(pReportName, pModule, pPrinterName, pCopies, null);
         }
 
-        /// <summary>As Print; the columns of pData's first row fill the fields too.</summary>
+        /// <summary>As Print; pData is not read (its callers pass null).</summary>
         public static void Print(string pReportName, FrmCauHinhMay.HopitalModule pModule, string pPrinterName, int pCopies, DataTable pData)
         {
             XtraReport report = LoadStored(pReportName, pModule.ToString()) ?? LoadTemplate(pReportName);
@@ -53,12 +53,8 @@ namespace XtraRPT
                 MessageBox.Show("Chưa có mẫu in " + pReportName + ".\nVào \"Thiết kế trang in\" để tạo mẫu.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            var values = new Dictionary<string, string>(paras);
-            if (pData != null && pData.Rows.Count > 0)
-                foreach (DataColumn col in pData.Columns)
-                    values[col.ColumnName] = Convert.ToString(pData.Rows[0][col]);
             foreach (XRControl control in report.AllControls())
-                control.Text = Regex.Replace(control.Text ?? "", @"\[(\w+)\]", m => values.TryGetValue(m.Groups[1].Value, out string v) ? v : "");
+                control.Text = Regex.Replace(control.Text ?? "", @"\[(\w+)\]", m => paras.TryGetValue(m.Groups[1].Value, out string v) ? v : "");
             report.Name = pReportName;
             report.Print(pPrinterName, (short)pCopies);
         }

@@ -10,11 +10,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using DevExpress.XtraPrinting;
 
+// Imported by the first commit's main windows, which use nothing of it.
 namespace DevExpress.XtraPrinting
 {
-    public enum TextAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight }
+    internal static class Namespace { }
 }
 
 namespace DevExpress.XtraReports.UI
@@ -26,7 +26,6 @@ namespace DevExpress.XtraReports.UI
         public PointF LocationF { get; set; }
         public SizeF SizeF { get; set; } = new SizeF(100, 20);
         public Font Font { get; set; } = new Font("DejaVu Sans", 10F);
-        public TextAlignment TextAlignment { get; set; } = TextAlignment.MiddleCenter;
     }
 
     public class XRLabel : XRControl { }
@@ -61,7 +60,7 @@ namespace DevExpress.XtraReports.UI
                         new XAttribute("x", c.LocationF.X), new XAttribute("y", c.LocationF.Y),
                         new XAttribute("width", c.SizeF.Width), new XAttribute("height", c.SizeF.Height),
                         new XAttribute("font", c.Font.Name), new XAttribute("size", c.Font.Size),
-                        new XAttribute("bold", c.Font.Bold), new XAttribute("align", c.TextAlignment)))));
+                        new XAttribute("bold", c.Font.Bold)))));
             root.Save(stream);
         }
 
@@ -81,8 +80,7 @@ namespace DevExpress.XtraReports.UI
                         Text = (string)l.Attribute("text"),
                         LocationF = new PointF((float)l.Attribute("x"), (float)l.Attribute("y")),
                         SizeF = new SizeF((float)l.Attribute("width"), (float)l.Attribute("height")),
-                        Font = new Font((string)l.Attribute("font"), (float)l.Attribute("size"), (bool)l.Attribute("bold") ? FontStyle.Bold : FontStyle.Regular),
-                        TextAlignment = (TextAlignment)Enum.Parse(typeof(TextAlignment), (string)l.Attribute("align"))
+                        Font = new Font((string)l.Attribute("font"), (float)l.Attribute("size"), (bool)l.Attribute("bold") ? FontStyle.Bold : FontStyle.Regular)
                     });
                 Bands.Add(band);
             }
@@ -105,11 +103,10 @@ namespace DevExpress.XtraReports.UI
                         foreach (var c in band.Controls)
                         {
                             var rect = new RectangleF(left + c.LocationF.X, top + c.LocationF.Y, c.SizeF.Width, c.SizeF.Height);
-                            string align = c.TextAlignment.ToString();
                             var format = new StringFormat
                             {
-                                Alignment = align.EndsWith("Left") ? StringAlignment.Near : align.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Center,
-                                LineAlignment = align.StartsWith("Top") ? StringAlignment.Near : StringAlignment.Center,
+                                Alignment = StringAlignment.Center,
+                                LineAlignment = StringAlignment.Center,
                                 FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip
                             };
                             e.Graphics.DrawString(c.Text, c.Font, Brushes.Black, rect, format);

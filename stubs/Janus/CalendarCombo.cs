@@ -71,11 +71,6 @@ namespace Janus.Windows.CalendarCombo
         public override string Text
         {
             get { return isNullDate ? "" : base.Value.ToString(DATEFORMAT, CultureInfo.InvariantCulture); }
-            set
-            {
-                if (string.IsNullOrWhiteSpace(value)) IsNullDate = true;
-                else Value = DateTime.ParseExact(value.Trim(), DATEFORMAT, CultureInfo.InvariantCulture);
-            }
         }
     }
 }

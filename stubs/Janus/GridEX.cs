@@ -1,5 +1,5 @@
 // Stand-in for Janus Systems' GridEX grid (commercial, not served), built on DataGridView:
-// RootTable.Columns[key] is the grid's column of that name (Caption, Width, Visible, EditType,
+// RootTable.Columns[key] is the grid's column of that name (Width, Visible, EditType,
 // DropDown), the sort keys are the grid's sorted column, DropDowns hold the rows a column edited
 // as MultiColumnCombo is picked from, GetValue reads the current row. The stand-in has no group
 // rows: all rows form one group, which CollapseGroups folds (no row shown) and ExpandGroups opens.
@@ -131,8 +131,6 @@ namespace Janus.Windows.GridEX
         /// <summary>The column of that key; null when there is none.</summary>
         public GridEXColumn this[string key] { get { return All.FirstOrDefault(c => c.Key == key); } }
 
-        public int Count { get { return All.Count; } }
-
         internal void Add(GridEXColumn column) { columns.Add(column); }
 
         internal void Clear() { columns.Clear(); }
@@ -159,12 +157,6 @@ namespace Janus.Windows.GridEX
         }
 
         public string Key { get; }
-
-        public string Caption
-        {
-            get { return column?.HeaderText ?? Key; }
-            set { if (column != null) column.HeaderText = value; }
-        }
 
         public int Width
         {

@@ -1,7 +1,7 @@
 /* Stand-in for the Windows APIs that the first commit calls through DllImport, mapped with
  * Mono <dllmap> entries in src/App.config:
  *   winspool.drv SetDefaultPrinter  -> makes the named CUPS printer the default (lpoptions -d)
- *   winmm.dll    mciSendString      -> open/play/close/status of one sound file (played by aplay)
+ *   winmm.dll    mciSendString      -> open/play/close of one sound file (played by aplay)
  *   kernel32.dll GetShortPathName   -> paths have no short form here: the path itself */
 #include <signal.h>
 #include <stdint.h>
@@ -63,8 +63,6 @@ int64_t mciSendString(const char *command, char *ret, int retLength, void *hwnd)
         if (player > 0) { kill(player, SIGTERM); waitpid(player, NULL, 0); }
         player = 0;
         media[0] = '\0';
-    } else if (strcmp(word, "status") == 0 && ret != NULL && retLength > 1) {
-        snprintf(ret, retLength, "0");
     }
     return 0;
 }

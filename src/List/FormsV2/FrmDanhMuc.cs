@@ -23,8 +23,6 @@ namespace List.FormsV2
         private readonly string sTable;
         private readonly DataTable dt;
 
-        /// <param name="htMacDinh">values of new rows by column (may be null)</param>
-        /// <param name="sAn">columns not shown (may be null)</param>
         public FrmDanhMuc(string pTitle, string pTable, string pSelect, string[] pCaptions, Hashtable htCombo, Hashtable htMacDinh, string[] sAn)
         {
             Text = pTitle;
@@ -41,7 +39,6 @@ namespace List.FormsV2
             btnThoat.Click += (s, e) => Close();
 
             dt = NpgsqlHelper.ExecuteDataTable(ClsConnection.conn, CommandType.Text, pSelect);
-            foreach (DictionaryEntry d in htMacDinh ?? new Hashtable()) dt.Columns[(string)d.Key].DefaultValue = d.Value;
             dgDanhMuc.AutoGenerateColumns = false;
             for (int i = 0; i < dt.Columns.Count; i++)
             {
@@ -49,7 +46,6 @@ namespace List.FormsV2
                 dgDanhMuc.Columns.Add(new DataGridViewTextBoxColumn { Name = sCol, DataPropertyName = sCol, HeaderText = i < pCaptions.Length ? pCaptions[i] : sCol });
             }
             dgDanhMuc.DataSource = dt;
-            foreach (string sCol in sAn ?? new string[0]) dgDanhMuc.RootTable.Columns[sCol].Visible = false;
             foreach (DictionaryEntry d in htCombo ?? new Hashtable())
             {
                 DataTable dtCombo = NpgsqlHelper.ExecuteDataTable(ClsConnection.conn, CommandType.Text, (string)d.Value);
