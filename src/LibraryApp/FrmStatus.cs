@@ -30,10 +30,11 @@ namespace LibraryApp
             Refresh();
         }
 
-        /// <summary>Under Mono, Form.Close does not take the box away while a modal window runs; Dispose does.</summary>
+        /// <summary>Form.Close gives the focus back to the window beneath; under Mono it leaves the box up while a modal window runs, and Dispose then takes it away.</summary>
         public new void Close()
         {
-            Dispose();
+            base.Close();
+            if (!IsDisposed) Dispose();
         }
     }
 }

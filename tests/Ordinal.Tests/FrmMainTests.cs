@@ -42,6 +42,32 @@ namespace Ordinal.Tests
         }
 
         [Fact]
+        public void PrintByKeyboard_InKeepsTheFocus_SpaceAgainPrintsTheNextTicket()
+        {
+            var f = NewMain();
+            var since = DateTime.Now;
+            // A window manager gives the window and its "In" button the keyboard focus, as on a desktop.
+            var windowManager = System.Diagnostics.Process.Start("openbox");
+            try
+            {
+                var button = Get<Button>(f, "btnIn");
+                for (int i = 0; i < 50 && (Form.ActiveForm != f || !button.Focused); i++) { f.Activate(); button.Focus(); Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                foreach (decimal so in new[] { 1m, 2m })
+                {
+                    SendKeys.SendWait(" ");
+                    for (int i = 0; i < 30 && !so.Equals(Scalar("select so from current.ordinal")); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                }
+            }
+            finally
+            {
+                windowManager.Kill();
+            }
+            Assert.Equal(2m, Scalar("select so from current.ordinal"));
+            Assert.Equal("002", Get<TextBox>(f, "txtStt").Text);
+            Assert.NotNull(Printed(since, "002"));
+        }
+
+        [Fact]
         public void MiddleButton_WithoutLicence_PrintsNothing()
         {
             var f = NewMain();
