@@ -46,9 +46,7 @@ namespace Ordinal.Tests
         {
             var f = NewMain();
             var since = DateTime.Now;
-            // A window manager gives the window and its "In" button the keyboard focus, as on a desktop.
-            var windowManager = System.Diagnostics.Process.Start("openbox");
-            try
+            WithWindowManager(() =>
             {
                 var button = Get<Button>(f, "btnIn");
                 for (int i = 0; i < 50 && (Form.ActiveForm != f || !button.Focused); i++) { f.Activate(); button.Focus(); Application.DoEvents(); System.Threading.Thread.Sleep(100); }
@@ -57,11 +55,7 @@ namespace Ordinal.Tests
                     SendKeys.SendWait(" ");
                     for (int i = 0; i < 30 && !so.Equals(Scalar("select so from current.ordinal")); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                 }
-            }
-            finally
-            {
-                windowManager.Kill();
-            }
+            });
             Assert.Equal(2m, Scalar("select so from current.ordinal"));
             Assert.Equal("002", Get<TextBox>(f, "txtStt").Text);
             Assert.NotNull(Printed(since, "002"));
@@ -201,25 +195,17 @@ namespace Ordinal.Tests
             Assert.True(Get<Button>(f, "btnBatSo").Visible);
             var since = DateTime.Now;
             // The busy box stayed up only where a window manager makes the modal window the active one.
-            var windowManager = System.Diagnostics.Process.Start("openbox");
             FrmStatus busy = null;
-            try
+            WithWindowManager(() => WithDialogs(() => Call(f, "btnBatSo_Click", null, EventArgs.Empty), ("FrmMain_PhuSanCT_Stt", d =>
             {
-                WithDialogs(() => Call(f, "btnBatSo_Click", null, EventArgs.Empty), ("FrmMain_PhuSanCT_Stt", d =>
-                {
-                    var button = Find<Button>(d, "btnBatSo");
-                    for (int i = 0; i < 50 && Form.ActiveForm != d; i++) { d.Activate(); Application.DoEvents(); System.Threading.Thread.Sleep(100); }
-                    Call(d, "btnBatSo_MouseDown", button, new System.Windows.Forms.MouseEventArgs(MouseButtons.Middle, 1, 5, 5, 0));
-                    Assert.Equal("001", button.Text);
-                    Assert.Equal(1m, Scalar("select so from current.ordinal"));
-                    busy = Get<FrmStatus>(d, "f");
-                    d.Close();
-                }));
-            }
-            finally
-            {
-                windowManager.Kill();
-            }
+                var button = Find<Button>(d, "btnBatSo");
+                for (int i = 0; i < 50 && Form.ActiveForm != d; i++) { d.Activate(); Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Call(d, "btnBatSo_MouseDown", button, new System.Windows.Forms.MouseEventArgs(MouseButtons.Middle, 1, 5, 5, 0));
+                Assert.Equal("001", button.Text);
+                Assert.Equal(1m, Scalar("select so from current.ordinal"));
+                busy = Get<FrmStatus>(d, "f");
+                d.Close();
+            })));
             Assert.True(busy.IsDisposed);
             Assert.NotNull(Printed(since, "001"));
             Assert.NotNull(Printed(since, "002"));

@@ -109,6 +109,15 @@ namespace Ordinal.Tests
             Assert.True(unexpected == null, "unexpected window " + unexpected);
         }
 
+        /// <summary>Runs body with openbox as window manager, which makes windows active and gives them
+        /// the keyboard focus as on a desktop.</summary>
+        public static void WithWindowManager(Action body)
+        {
+            var windowManager = Process.Start("openbox");
+            try { body(); }
+            finally { windowManager.Kill(); }
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).First();
