@@ -60,7 +60,7 @@ namespace LibraryApp
                     Password = txtMatKhau.Text
                 };
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentOutOfRangeException)
             {
                 MessageBox.Show("Cổng không hợp lệ.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -48,6 +48,7 @@ namespace Ordinal.Tests
             Click("mnuGItem1_Click");
             Assert.Equal(3, grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible && !r.IsNewRow));
 
+            Assert.Equal(3, ClsThamSo.sortDataTable(grid).Rows.Count);
             grid.Sort(grid.Columns["hoten"], ListSortDirection.Descending);
             Assert.Equal(new[] { "CUONG", "BINH", "AN" }, ClsThamSo.sortDataTable(grid).Rows.Cast<DataRow>().Select(r => (string)r["hoten"]));
         }

@@ -59,10 +59,10 @@ namespace Ordinal.Classes
         public object GetOneValue(string selectStatement, string field)
         {
             object oValue = null;
+            NpgsqlDataReader dr = null;
             try
             {
                 var nSQL = new NpgsqlCommand(selectStatement, bsConn);
-                NpgsqlDataReader dr;
                 dr = nSQL.ExecuteReader();
                 if (dr.Read())
                     oValue = dr[field];
@@ -71,6 +71,7 @@ namespace Ordinal.Classes
             }
             catch (Exception ex)
             {
+                dr?.Close();
                 throw ex;
             }
             return oValue;
@@ -79,10 +80,10 @@ namespace Ordinal.Classes
         public ArrayList GetMultValues(string selectStatement, string field)
         {
             var a = new ArrayList();
+            NpgsqlDataReader dr = null;
             try
             {
                 var nSQL = new NpgsqlCommand(selectStatement, bsConn);
-                NpgsqlDataReader dr;
                 dr = nSQL.ExecuteReader();
                 while (dr.Read())
                 {
@@ -92,6 +93,7 @@ namespace Ordinal.Classes
             }
             catch
             {
+                dr?.Close();
                 return null;
             }
             return a;
@@ -277,7 +279,7 @@ namespace Ordinal.Classes
         /// </returns>
         public ArrayList FindMult(string field, string table)
         {
-            var selectStatement = "SELECT [" + field + "] FROM [" + table + "]";
+            var selectStatement = "SELECT " + field + " FROM " + table;
             return GetMultValues(selectStatement, field);
         }
 
@@ -300,7 +302,7 @@ namespace Ordinal.Classes
         {
             if (criteria == null)
                 return null;
-            var selectStatement = "SELECT [" + field + "] FROM [" + table + "] WHERE (" + criteria + ")";
+            var selectStatement = "SELECT " + field + " FROM " + table + " WHERE (" + criteria + ")";
             return GetMultValues(selectStatement, field);
         }
 
@@ -323,7 +325,7 @@ namespace Ordinal.Classes
         {
             if (criteria == null)
                 return null;
-            var selectStatement = "SELECT [" + field + "] FROM [" + table + "] WHERE (" + criteria + ") ORDER BY " +
+            var selectStatement = "SELECT " + field + " FROM " + table + " WHERE (" + criteria + ") ORDER BY " +
                                   sortField;
             return GetMultValues(selectStatement, field);
         }
@@ -347,7 +349,7 @@ namespace Ordinal.Classes
         {
             if (primaryKey.Equals(null))
                 return null;
-            var selectStatement = "SELECT [" + field + "] FROM [" + table + "] WHERE ([" + GetKeyField(table) + "] = '" +
+            var selectStatement = "SELECT " + field + " FROM " + table + " WHERE (" + GetKeyField(table) + " = '" +
                                   primaryKey + "')";
             return GetOneValue(selectStatement, field);
         }
@@ -440,7 +442,7 @@ namespace Ordinal.Classes
         public double DMin(string field, string table, string criteria)
         {
             var minValue = -1d;
-            var minimums = DMin(field, table, criteria, 1, "[" + field + "]");
+            var minimums = DMin(field, table, criteria, 1, field);
             if (minimums != null && minimums.Count > 0)
                 double.TryParse(minimums[0].ToString(), out minValue);
             return minValue;
@@ -448,10 +450,10 @@ namespace Ordinal.Classes
 
         public ArrayList DMin(string field, string table, string criteria, int howMany, string orderField)
         {
-            var strQuery = "SELECT TOP " + howMany + " " + field + " FROM " + table;
+            var strQuery = "SELECT " + field + " FROM " + table;
             if (criteria != null)
                 strQuery = strQuery + " WHERE " + criteria;
-            strQuery = strQuery + " ORDER BY " + orderField;
+            strQuery = strQuery + " ORDER BY " + orderField + " LIMIT " + howMany;
             return GetMultValues(strQuery, field);
         }
 
@@ -503,10 +505,10 @@ namespace Ordinal.Classes
         {
             if (field == null)
                 field = GetKeyField(table);
-            var strQuery = "SELECT TOP " + howMany + " [" + field + "] FROM [" + table + "]";
+            var strQuery = "SELECT " + field + " FROM " + table;
             if (criteria != null)
                 strQuery = strQuery + " WHERE " + criteria;
-            return GetMultValues(strQuery, field);
+            return GetMultValues(strQuery + " LIMIT " + howMany, field);
         }
 
         /// <summary>
@@ -533,10 +535,10 @@ namespace Ordinal.Classes
         {
             if (field == null)
                 field = GetKeyField(table);
-            var strQuery = "SELECT TOP " + howMany + " [" + field + "] FROM [" + table + "]";
+            var strQuery = "SELECT " + field + " FROM " + table;
             if (criteria != null)
                 strQuery = strQuery + " WHERE " + criteria;
-            strQuery += " ORDER BY [AutoNumber] DESC";
+            strQuery += " ORDER BY AutoNumber DESC LIMIT " + howMany;
             return GetMultValues(strQuery, field);
         }
 
@@ -574,7 +576,7 @@ namespace Ordinal.Classes
         /// </returns>
         public double DSum(string field, string table, string criteria)
         {
-            var selectStatement = "SELECT ISNULL(SUM([" + field + "]),0) AS SumField FROM [" + table + "]";
+            var selectStatement = "SELECT COALESCE(SUM(" + field + "),0) AS SumField FROM " + table;
             if (criteria != null)
                 selectStatement = selectStatement + " WHERE " + criteria;
             return double.Parse(GetOneValue(selectStatement, "SumField").ToString());
@@ -614,7 +616,7 @@ namespace Ordinal.Classes
         /// </returns>
         public double DAverage(string field, string table, string criteria)
         {
-            var selectStatement = "SELECT isnull(AVG([" + field + "]),0) AS AvgField FROM [" + table + "]";
+            var selectStatement = "SELECT COALESCE(AVG(" + field + "),0) AS AvgField FROM " + table;
             if (criteria != null)
                 selectStatement = selectStatement + " WHERE " + criteria;
             return double.Parse(GetOneValue(selectStatement, "AvgField").ToString());
@@ -648,9 +650,7 @@ namespace Ordinal.Classes
         /// <returns name="int">Number of value in the field</returns>
         public int DCount(string field, string table, string criteria)
         {
-            if (!field.Equals("*"))
-                field = "[" + field + "]";
-            var selectStatement = "SELECT isnull(COUNT(" + field + "),0) AS CountField FROM [" + table + "]";
+            var selectStatement = "SELECT COUNT(" + field + ") AS CountField FROM " + table;
             if (criteria != null)
                 selectStatement = selectStatement + " WHERE " + criteria;
             return int.Parse(GetOneValue(selectStatement, "CountField").ToString());
@@ -659,7 +659,7 @@ namespace Ordinal.Classes
         public int DUpdate(string field, string table, string criteria, string newValue)
         {
             var retVal = -1;
-            string updateStatement = "UPDATE [" + table + "] SET [" + field + "] = " + newValue;
+            string updateStatement = "UPDATE " + table + " SET " + field + " = " + newValue;
             if (criteria != null)
                 updateStatement = updateStatement + " WHERE (" + criteria + ")";
             try
@@ -846,7 +846,7 @@ namespace Ordinal.Classes
         public Guid DBInsert(string[] fieldNames, string table, object[] values, Guid userID)
         {
             var result = -1;
-            NpgsqlCommand insertCmd = null;
+            var insertCmd = new NpgsqlCommand { Connection = bsConn };
 
             if (fieldNames.Length != values.Length)
                 return Guid.Empty;
@@ -858,34 +858,25 @@ namespace Ordinal.Classes
             {
                 if (fieldNames[i] != "[User]" && fieldNames[i] != "RegDate")
                 {
-                    iField = iField + "[" + fieldNames[i] + "], ";
-                    if (values[i].GetType() == typeof(string))
-                        iValue = iValue + "N'" + values[i] + "', ";
-                    else if (values[i].GetType() == typeof(Guid))
-                        iValue = iValue + "'" + values[i] + "', ";
-                    else
-                        iValue = iValue + values[i] + ", ";
+                    iField = iField + fieldNames[i] + ", ";
+                    iValue = iValue + ":p" + i + ", ";
+                    insertCmd.Parameters.AddWithValue("p" + i, values[i]);
                 }
             }
 
-            iField = iField + "[User]";
+            iField = iField + "\"User\"";
             iValue = iValue + "'" + userID.ToString() + "'";
 
-            string sqlStatement = "INSERT INTO [" + table + "] (" + iField + ") VALUES (" + iValue + ")";
+            string sqlStatement = "INSERT INTO " + table + " (" + iField + ") VALUES (" + iValue + ")";
 
             try
             {
-                insertCmd = new NpgsqlCommand(sqlStatement, bsConn);
+                insertCmd.CommandText = sqlStatement;
                 result = insertCmd.ExecuteNonQuery();
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.Message + "\nInsert Command was: " + sqlStatement);
-            }
-            finally
-            {
-                bsConn.Close();
-                bsConn.Dispose();
             }
 
             if (result == 1)
@@ -1043,12 +1034,13 @@ namespace Ordinal.Classes
             if (String.IsNullOrEmpty(table))
                 return result;
             NpgsqlCommand deleteCmd = null;
-            var deleteStatement = "DELETE FROM [" + table + "] WHERE [" + GetKeyField(table) + "] = '" +
+            var opened = bsConn.State != ConnectionState.Open;
+            var deleteStatement = "DELETE FROM " + table + " WHERE " + GetKeyField(table) + " = '" +
                                   primaryKey.ToString() + "'";
             try
             {
                 deleteCmd = new NpgsqlCommand(deleteStatement, bsConn);
-                bsConn.Open();
+                if (opened) bsConn.Open();
                 result = deleteCmd.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -1057,8 +1049,7 @@ namespace Ordinal.Classes
             }
             finally
             {
-                bsConn.Close();
-                bsConn.Dispose();
+                if (opened) bsConn.Close();
             }
             return result;
         }
@@ -1075,6 +1066,7 @@ namespace Ordinal.Classes
             if (primaryKeys.Length < 1 || String.IsNullOrEmpty(table))
                 return result;
             NpgsqlCommand deleteCmd = null;
+            var opened = bsConn.State != ConnectionState.Open;
 
             string keyField = GetKeyField(table);
             string deleteStatement = "DELETE FROM " + table + " WHERE";
@@ -1086,7 +1078,7 @@ namespace Ordinal.Classes
             try
             {
                 deleteCmd = new NpgsqlCommand(deleteStatement, bsConn);
-                bsConn.Open();
+                if (opened) bsConn.Open();
                 result = deleteCmd.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -1095,8 +1087,7 @@ namespace Ordinal.Classes
             }
             finally
             {
-                bsConn.Close();
-                bsConn.Dispose();
+                if (opened) bsConn.Close();
             }
             return result;
         }
@@ -1113,11 +1104,12 @@ namespace Ordinal.Classes
             if (String.IsNullOrEmpty(criteria) || String.IsNullOrEmpty(table))
                 return result;
             NpgsqlCommand deleteCmd = null;
+            var opened = bsConn.State != ConnectionState.Open;
             string deleteStatement = "DELETE FROM " + table + " WHERE " + criteria;
             try
             {
                 deleteCmd = new NpgsqlCommand(deleteStatement, bsConn);
-                bsConn.Open();
+                if (opened) bsConn.Open();
                 result = deleteCmd.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -1126,8 +1118,7 @@ namespace Ordinal.Classes
             }
             finally
             {
-                bsConn.Close();
-                bsConn.Dispose();
+                if (opened) bsConn.Close();
             }
             return result;
         }
@@ -1175,8 +1166,8 @@ namespace Ordinal.Classes
         {
             return
                 GetOneValue(
-                    "(SELECT c.name AS COLUMN_NAME FROM sys.key_constraints AS k INNER JOIN sys.tables AS t ON t.object_id = k.parent_object_id INNER JOIN sys.index_columns AS ic ON ic.object_id = t.object_id AND ic.index_id = k.unique_index_id INNER JOIN sys.columns AS c ON c.object_id = t.object_id AND c.column_id = ic.column_id WHERE (t.name = N'" +
-                    tableName + "'))", "COLUMN_NAME").ToString();
+                    "(SELECT a.attname AS COLUMN_NAME FROM pg_index AS i INNER JOIN pg_attribute AS a ON a.attrelid = i.indrelid AND a.attnum = ANY(i.indkey) WHERE i.indisprimary AND (i.indrelid = '" +
+                    tableName + "'::regclass))", "COLUMN_NAME").ToString();
         }
 
         /// <summary>		
@@ -1186,13 +1177,14 @@ namespace Ordinal.Classes
         public ArrayList ExecuteReaderQuery(string commandText)
         {
             var results = new ArrayList();
+            var opened = bsConn.State != ConnectionState.Open;
             try
             {
                 var nSqlIn = new NpgsqlCommand(commandText, bsConn);
-                bsConn.Open();
+                if (opened) bsConn.Open();
 
                 NpgsqlDataReader nKitQua;
-                nKitQua = nSqlIn.ExecuteReader(CommandBehavior.CloseConnection);
+                nKitQua = nSqlIn.ExecuteReader(opened ? CommandBehavior.CloseConnection : CommandBehavior.Default);
                 while (nKitQua.Read())
                 {
                     var dictEntry = new Dictionary<string, string>(nKitQua.FieldCount);
@@ -1204,7 +1196,7 @@ namespace Ordinal.Classes
             }
             catch (Exception exc)
             {
-                Console.WriteLine(exc.Message);
+                throw exc;
             }
 
             return results;
@@ -1221,10 +1213,11 @@ namespace Ordinal.Classes
             var result = -1;
             if (String.IsNullOrEmpty(commandText))
                 return result;
+            var opened = bsConn.State != ConnectionState.Open;
             try
             {
                 var nSqlIn = new NpgsqlCommand(commandText, bsConn);
-                bsConn.Open();
+                if (opened) bsConn.Open();
                 result = nSqlIn.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -1233,8 +1226,7 @@ namespace Ordinal.Classes
             }
             finally
             {
-                bsConn.Close();
-                bsConn.Dispose();
+                if (opened) bsConn.Close();
             }
             return result;
         }

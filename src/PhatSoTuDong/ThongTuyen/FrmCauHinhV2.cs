@@ -505,12 +505,14 @@ namespace Ordinal
         {
             DH.Feedback.Forms.FrmDmFeedBack frm = new DH.Feedback.Forms.FrmDmFeedBack(ClsConnection.conn);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnquanlyfb_Click(object sender, EventArgs e)
         {
             DH.Feedback.Forms.FrmQuanLyFeedback frm = new DH.Feedback.Forms.FrmQuanLyFeedback(DateTime.Now, ClsConnection.conn);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
 
@@ -552,6 +554,7 @@ namespace Ordinal
                 txtMaDv.Text = "";
                 txtTenDv.Text = "";
             }
+            frm.Dispose();
         }
 
         #endregion

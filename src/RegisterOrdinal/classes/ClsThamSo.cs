@@ -155,6 +155,8 @@ namespace Ordinal.Classes
         public static DataTable sortDataTable(GridEX pGrid)
         {
             DataTable dt = (DataTable)pGrid.DataSource;
+            if (pGrid.RootTable.SortKeys.Count == 0)
+                return dt;
             if (pGrid.RootTable.SortKeys[0].Column.SortOrder == Janus.Windows.GridEX.SortOrder.Ascending)
                 dt.DefaultView.Sort = pGrid.RootTable.SortKeys[0].Column.Key + " asc ";
             else
