@@ -50,10 +50,9 @@ namespace Ordinal
         // Ham play am thanh
         public void PlaySound()
         {
-            Pcommand = "open " + sFileName + " type mpegvideo alias MediaFile";
-            mciSendString(Pcommand, null, 0, IntPtr.Zero);
-
-            isOpen = true;
+            mciSendString("close MediaFile", null, 0, IntPtr.Zero);
+            Pcommand = "open \"" + sFileName + "\" type mpegvideo alias MediaFile";
+            isOpen = mciSendString(Pcommand, null, 0, IntPtr.Zero) == 0;
 
             Pcommand = "set MediaFile time format milliseconds";
             mciSendString(Pcommand, null, 0, IntPtr.Zero);
@@ -71,10 +70,9 @@ namespace Ordinal
         //  phat lap lai 
         public void PlaySound(bool repeat)
         {
-            Pcommand = "open " + sFileName + " type mpegvideo alias MediaFile";
-            mciSendString(Pcommand, null, 0, IntPtr.Zero);
-
-            isOpen = true;
+            mciSendString("close MediaFile", null, 0, IntPtr.Zero);
+            Pcommand = "open \"" + sFileName + "\" type mpegvideo alias MediaFile";
+            isOpen = mciSendString(Pcommand, null, 0, IntPtr.Zero) == 0;
 
             Pcommand = "set MediaFile time format milliseconds";
             mciSendString(Pcommand, null, 0, IntPtr.Zero);

@@ -49,7 +49,8 @@ namespace Ordinal.UIThemeManager
                 string imgPath = Path.Combine(exePath, "background.jpg");
                 if (File.Exists(imgPath))
                 {
-                    control.BackgroundImage = Image.FromFile(imgPath);
+                    control.BackgroundImage?.Dispose();
+                    using (var image = Image.FromFile(imgPath)) control.BackgroundImage = new Bitmap(image);
                     control.BackgroundImageLayout = ImageLayout.Stretch;
                 }
             }

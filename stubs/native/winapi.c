@@ -1,7 +1,8 @@
 /* Stand-in for the Windows APIs that the first commit calls through DllImport, mapped with
  * Mono <dllmap> entries in src/App.config:
  *   winspool.drv SetDefaultPrinter  -> makes the named CUPS printer the default (lpoptions -d)
- *   winmm.dll    mciSendString      -> open/play/close of one sound file (played by aplay)
+ *   winmm.dll    mciSendString      -> open/play/close of one sound file (played by aplay); open of a
+ *                                       missing file answers MCIERR_FILE_NOT_FOUND
  *   kernel32.dll GetShortPathName   -> paths have no short form here: the path itself */
 #include <signal.h>
 #include <stdint.h>
@@ -54,7 +55,10 @@ int64_t mciSendString(const char *command, char *ret, int retLength, void *hwnd)
         char *end = strstr(rest, " type ");
         if (end == NULL) end = strstr(rest, " alias ");
         if (end != NULL) *end = '\0';
-        snprintf(media, sizeof media, "%s", rest);
+        char *path = rest;
+        if (*path == '"' && (end = strrchr(path + 1, '"')) != NULL) { *end = '\0'; path++; }
+        snprintf(media, sizeof media, "%s", path);
+        if (access(media, R_OK) != 0) { media[0] = '\0'; return 275; } /* MCIERR_FILE_NOT_FOUND */
     } else if (strcmp(word, "play") == 0 && media[0] != '\0') {
         if (player > 0) { kill(player, SIGTERM); waitpid(player, NULL, 0); }
         char *argv[] = { "aplay", "-q", media, NULL };

@@ -129,11 +129,13 @@ namespace Ordinal.Tests
         {
             Sql("update current.system set giatri = '92004' where tents = 'mabvbh'");
             Sql("update current.dmphong set succhua = 30 where maphong = 'P101'");
-            var f = Kiosk("06", "");
+            var f = Kiosk("06", "", 0, "BN001", "KB001", "");
             Call(f, "btnKhamThuPhi_Click", null, EventArgs.Empty);
             Rooms(f)[0].PerformClick();
-            WithDialogs(() => Call(f, "btnThanhToan_Click", null, EventArgs.Empty), ("FrmThanhToanQR", qr => Find<Button>(qr, "btnTroVe").PerformClick()));
+            Form back = null;
+            WithDialogs(() => Call(f, "btnThanhToan_Click", null, EventArgs.Empty), ("FrmThanhToanQR", qr => { back = qr; Find<Button>(qr, "btnTroVe").PerformClick(); }));
             Assert.False(f.IsDisposed);
+            Assert.False(Get<Timer>(back, "qrCheckTimer").Enabled);
             Assert.Equal(0L, Scalar("select count(*) from datlichkham.dangkykol"));
             Assert.Equal(0L, Scalar("select count(*) from current.psdangky"));
             var since = DateTime.Now;
@@ -141,6 +143,23 @@ namespace Ordinal.Tests
             Assert.True(f.IsDisposed);
             Assert.Equal("31|||t", Scalar("select concat_ws('|', sott, pay_type, pay_payid, mabvdk is null and ngaybd is null and ngaykt is null) from current.psdangky p join current.chidinhcls c using (makb)"));
             Assert.Contains("PHONG KHAM 101", Printed(since, "0031"));
+
+            var second = Kiosk("06", "", 0, "BN002", "KB002", "");
+            Call(second, "btnKhamThuPhi_Click", null, EventArgs.Empty);
+            Rooms(second)[0].PerformClick();
+            WithDialogs(() => Call(second, "btnThanhToan_Click", null, EventArgs.Empty), ("FrmThanhToanQR", qr => Find<Button>(qr, "btnThanhToanTaiQuay").PerformClick()));
+            Assert.Equal("BN001:31,BN002:32", Scalar("select string_agg(mabn || ':' || sott, ',' order by sott) from current.psdangky"));
+            Assert.Equal(2L, Scalar("select count(*) from current.dmbenhnhan"));
+        }
+
+        [Fact]
+        public void PaymentSound_MissingFile_LeavesNoOpenDevice()
+        {
+            var sound = new ClsSound();
+            WithDialogs(() => sound.clsPlaySound(Path.Combine(Application.StartupPath, "khongco.wav")), Dismiss("MessageBoxForm"));
+            sound.PlaySound();
+            Assert.False(sound.isOpened);
+            Assert.Equal(0UL, sound.Length());
         }
 
         [Fact]

@@ -209,7 +209,7 @@ namespace Ordinal
         }
         private void custumButtonPhong(DataTable dtPhong)
         {
-            Flp.Controls.Clear(); // Xóa các button cũ
+            while (Flp.Controls.Count > 0) { Flp.Controls[0].Font.Dispose(); Flp.Controls[0].Dispose(); } // Xóa các button cũ
             Flp.WrapContents = false;
             Flp.VerticalScroll.Visible = false;
             Flp.AutoScroll = true;
@@ -524,7 +524,7 @@ namespace Ordinal
                 sql += "      date_part('day',ngaydk) = " + pNgay.Day.ToString();
                 sql += " and  date_part('month',ngaydk) = " + pNgay.Month.ToString();
                 sql += " and  date_part('year',ngaydk)  = " + pNgay.Year.ToString();
-                sql += " and  mathe = :mathe GROUP BY dp.tenphong ";
+                sql += " and  mathe = :mathe and mathe <> '' GROUP BY dp.tenphong ";
                 cmd = new NpgsqlCommand(sql, conn);
                 cmd.Parameters.Add("mathe", NpgsqlDbType.Varchar).Value = pMathe;
                 da = new NpgsqlDataAdapter(cmd);
@@ -755,7 +755,7 @@ namespace Ordinal
                              @" FROM current.dmbenhnhan as bn " +
                              @"       LEFT JOIN current.dmthebhyt as bh ON bn.mabn = bh.mabn " +
                              @"       LEFT JOIN current.dmxa4750 as xa ON bn.maxa = xa.id " +
-                             @" WHERE bh.mathe = :mathe ";
+                             @" WHERE bh.mathe = :mathe AND bh.mathe <> '' ";
                 dt = NpgsqlHelper.ExecuteDataTable(conn, CommandType.Text, sql,
                     new NpgsqlParameter("mathe", pMaThe));
             }
@@ -774,7 +774,7 @@ namespace Ordinal
                              @" FROM current.dmbenhnhan bn " +
                              @" LEFT JOIN current.dmxa4750 xa " +
                              @"      ON bn.maxa = xa.id " +
-                             @" WHERE bn.cmnd = :cccd ";
+                             @" WHERE bn.cmnd = :cccd AND bn.cmnd <> '' ";
                 dt = NpgsqlHelper.ExecuteDataTable(conn, CommandType.Text, sql,
                     new NpgsqlParameter("cccd", pCCCD));
             }

@@ -39,6 +39,7 @@ namespace Ordinal
             this.tencls = tencls;
             this.amount = amount; QRId = "DHQR" + OTH.Common.ClsExtensionMethods.RandomString(6);
             countdownTimer = new Timer();
+            FormClosed += (s, e) => { qrCheckTimer?.Dispose(); countdownTimer.Dispose(); };
             try
             {
 
@@ -236,7 +237,7 @@ namespace Ordinal
             if (remainingSeconds <= 0)
             {
                 countdownTimer.Stop();
-                this.Close();
+                btnTroVe_Click(sender, e);
             }
         }
 
