@@ -268,13 +268,18 @@ namespace Ordinal
         private void btnIn_Click(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text = (Convert.ToInt32("0" + GetSo(numPhanKhu.Value)) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text = txtStt.Text;
-            inSoThuTu(txtTenPhong.Text.Trim());
-            UpdateSo(lblComputerName.Text, numPhanKhu.Value, Convert.ToInt32("0" + txtStt.Text));
-
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(numPhanKhu.Value)) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text = txtStt.Text;
+                inSoThuTu(txtTenPhong.Text.Trim());
+                UpdateSo(lblComputerName.Text, numPhanKhu.Value, Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
 
         private void notifyIcon_DoubleClick(object sender, EventArgs e)
@@ -377,8 +382,9 @@ namespace Ordinal
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -399,21 +405,26 @@ namespace Ordinal
                 cmd.ExecuteNonQuery();
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
 
         private void lblDonVi_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("xdg-open", e.Link.LinkData.ToString());
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", e.Link.LinkData.ToString());
+            else
+                System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
         }
 
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
             PrintDialog pDialog = new PrintDialog();
-            pDialog.ShowDialog();
+            if (pDialog.ShowDialog() != DialogResult.OK)
+                return;
             sPrinterNameChoose = pDialog.PrinterSettings.PrinterName;
             fConfig.SetValue("Ordinal", "printer", ed.EncryptText(sPrinterNameChoose));
         }

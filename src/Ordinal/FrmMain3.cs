@@ -274,34 +274,52 @@ namespace Ordinal
         private void btnIn_Left(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal((mcboPhanKhu1.Value)))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text = txtStt.Text;
-            inSoThuTu(mcboPhanKhu1.Text.Trim());
-            UpdateSo(lblComputerName.Text, (mcboPhanKhu1.Value)?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal((mcboPhanKhu1.Value)))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text = txtStt.Text;
+                inSoThuTu(mcboPhanKhu1.Text.Trim());
+                UpdateSo(lblComputerName.Text, (mcboPhanKhu1.Value)?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
 
         private void btnIn_Middle(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal((mcboPhanKhu2.Value)))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text = txtStt.Text;
-            inSoThuTu(mcboPhanKhu2.Text.Trim());
-            UpdateSo(lblComputerName.Text, (mcboPhanKhu2.Value)?.ToString() ?? "", Convert.ToInt32("0" + txtStt.Text));
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal((mcboPhanKhu2.Value)))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text = txtStt.Text;
+                inSoThuTu(mcboPhanKhu2.Text.Trim());
+                UpdateSo(lblComputerName.Text, (mcboPhanKhu2.Value)?.ToString() ?? "", Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
 
         private void btnIn_Right(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal((mcboPhanKhu3.Value)))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text = txtStt.Text;
-            inSoThuTu(mcboPhanKhu3.Text.Trim());
-            UpdateSo(lblComputerName.Text, (mcboPhanKhu3.Value)?.ToString() ?? "", Convert.ToInt32("0" + txtStt.Text));
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal((mcboPhanKhu3.Value)))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text = txtStt.Text;
+                inSoThuTu(mcboPhanKhu3.Text.Trim());
+                UpdateSo(lblComputerName.Text, (mcboPhanKhu3.Value)?.ToString() ?? "", Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
 
         private void notifyIcon_DoubleClick(object sender, EventArgs e)
@@ -434,8 +452,9 @@ namespace Ordinal
                 cmd.ExecuteNonQuery();
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -443,13 +462,17 @@ namespace Ordinal
 
         private void lblDonVi_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("xdg-open", e.Link.LinkData.ToString());
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", e.Link.LinkData.ToString());
+            else
+                Process.Start(e.Link.LinkData.ToString());
         }
 
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
             PrintDialog printDialog = new PrintDialog();
-            printDialog.ShowDialog();
+            if (printDialog.ShowDialog() != DialogResult.OK)
+                return;
 
             sPrinterNameChoose = printDialog.PrinterSettings.PrinterName;
             fConfig.SetValue("Ordinal", "printer", ed.EncryptText(sPrinterNameChoose));    

@@ -166,8 +166,9 @@ namespace Ordinal
 
                     return true;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -178,18 +179,23 @@ namespace Ordinal
             if (e.Button == MouseButtons.Middle)
             {
                 waiting("");
-                stt = (Convert.ToInt32("0" + GetSo(dPhanKhu)) + 1).ToString().PadLeft(Convert.ToInt32(dSoChuSo), '0');
-                btnBatSo.Text = stt;
-
-                if (stt != stt_in)
+                try
                 {
-                    inSoThuTu(tenphong);
+                    stt = (Convert.ToInt32("0" + GetSo(dPhanKhu)) + 1).ToString().PadLeft(Convert.ToInt32(dSoChuSo), '0');
+                    btnBatSo.Text = stt;
+
+                    if (stt != stt_in)
+                    {
+                        inSoThuTu(tenphong);
+                    }
+
+                    UpdateSo(computername, dPhanKhu, Convert.ToInt32("0" + stt));
+                    System.Threading.Thread.Sleep(3000);
                 }
-
-                UpdateSo(computername, dPhanKhu, Convert.ToInt32("0" + stt));
-                System.Threading.Thread.Sleep(3000);
-
-                noWaiting();
+                finally
+                {
+                    noWaiting();
+                }
             }
         }
 

@@ -95,7 +95,7 @@ namespace Ordinal
                 mcboPhanKhu1.Value = "0";
                 mcboPhanKhu2.Value = "0";
                 mcboPhanKhu3.Value = "0";
-                mcboPhanKhu3.Value = "4";
+                mcboPhanKhu4.Value = "4";
             }
         }
         private void SaveConfig()
@@ -188,6 +188,7 @@ namespace Ordinal
                 Reset(Convert.ToDecimal("0" + mcboPhanKhu1.Value?.ToString()??""), 0);
                 Reset(Convert.ToDecimal("0" + mcboPhanKhu2.Value?.ToString()??""), 0);
                 Reset(Convert.ToDecimal("0" + mcboPhanKhu3.Value?.ToString()??""), 0);
+                Reset(Convert.ToDecimal("0" + mcboPhanKhu4.Value?.ToString()??""), 0);
                 txtStt.Text       = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value?.ToString() ?? "")))) + 1).ToString()??"";
                 txtStt2.Text      = txtStt.Text;
             }
@@ -276,42 +277,66 @@ namespace Ordinal
         private void btnIn_Left(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text   = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu1.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text  = txtStt.Text;
-            inSoThuTu(mcboPhanKhu1.Text.Trim());
-            UpdateSo(lblComputerName.Text, mcboPhanKhu1.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text   = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu1.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text  = txtStt.Text;
+                inSoThuTu(mcboPhanKhu1.Text.Trim());
+                UpdateSo(lblComputerName.Text, mcboPhanKhu1.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
         private void btnIn_Middle(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu2.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text = txtStt.Text;
-            inSoThuTu(mcboPhanKhu2.Text.Trim());
-            UpdateSo(lblComputerName.Text, mcboPhanKhu2.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu2.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text = txtStt.Text;
+                inSoThuTu(mcboPhanKhu2.Text.Trim());
+                UpdateSo(lblComputerName.Text, mcboPhanKhu2.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
         private void btnIn_Right(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu3.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text = txtStt.Text;
-            inSoThuTu(mcboPhanKhu3.Text.Trim());
-            UpdateSo(lblComputerName.Text, mcboPhanKhu3.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu3.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text = txtStt.Text;
+                inSoThuTu(mcboPhanKhu3.Text.Trim());
+                UpdateSo(lblComputerName.Text, mcboPhanKhu3.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
         private void btnIn_Back(object sender, EventArgs e)
         {
             waiting("");
-            txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu4.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
-            txtStt2.Text = txtStt.Text;
-            inSoThuTu(mcboPhanKhu4.Text.Trim());
-            UpdateSo(lblComputerName.Text, mcboPhanKhu4.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
-            kq = false;
-            noWaiting();
+            try
+            {
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal(mcboPhanKhu4.Value))) + 1).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+                txtStt2.Text = txtStt.Text;
+                inSoThuTu(mcboPhanKhu4.Text.Trim());
+                UpdateSo(lblComputerName.Text, mcboPhanKhu4.Value?.ToString()??"", Convert.ToInt32("0" + txtStt.Text));
+            }
+            finally
+            {
+                kq = false;
+                noWaiting();
+            }
         }
         private void notifyIcon_DoubleClick(object sender, EventArgs e)
         {
@@ -411,8 +436,9 @@ namespace Ordinal
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -434,8 +460,9 @@ namespace Ordinal
                 cmd.ExecuteNonQuery();
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -443,12 +470,16 @@ namespace Ordinal
 
         private void lblDonVi_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            System.Diagnostics.Process.Start("xdg-open", e.Link.LinkData.ToString());
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", e.Link.LinkData.ToString());
+            else
+                System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
         }
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
             PrintDialog dlgSettings = new PrintDialog();
-            dlgSettings.ShowDialog();
+            if (dlgSettings.ShowDialog() != DialogResult.OK)
+                return;
             sPrinterNameChoose = dlgSettings.PrinterSettings.PrinterName;
             fConfig.SetValue("Ordinal", "printer", ed.EncryptText(sPrinterNameChoose));
         }

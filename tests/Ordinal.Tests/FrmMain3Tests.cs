@@ -85,6 +85,20 @@ namespace Ordinal.Tests
         }
 
         [Fact]
+        public void FrmMain3_FrmMain4_ATicketThatFails_FreesTheMouseButtonsAndClosesTheBusyBox()
+        {
+            foreach (Form f in new Form[] { WithZones(Open(new FrmMain3()), 1, 2, 3), WithZones(Open(new FrmMain4()), 1, 2, 3, 4) })
+            {
+                Set(f, "kq", true);
+                Sql("alter table current.ordinal rename to ordinal_off");
+                try { Assert.ThrowsAny<Exception>(() => Call(f, "btnIn_Left", null, EventArgs.Empty)); }
+                finally { Sql("alter table current.ordinal_off rename to ordinal"); }
+                Assert.False(Get<bool>(f, "kq"));
+                Assert.Empty(Application.OpenForms.OfType<FrmStatus>().Where(s => s.Visible));
+            }
+        }
+
+        [Fact]
         public void FrmMain3_MouseButtonsWithoutLicence_PrintNothing()
         {
             var f = WithZones(Open(new FrmMain3()), 1, 2, 3);
@@ -171,12 +185,12 @@ namespace Ordinal.Tests
         }
 
         [Fact]
-        public void FrmMain4_ResetLeavesTheFourthZone()
+        public void FrmMain4_ResetAlsoResetsTheFourthZone()
         {
             Sql("insert into current.ordinal values (@p0, 1, current_date, 7), (@p0, 4, current_date, 9)", SystemInformation.ComputerName);
             var f = WithZones(Open(new FrmMain4()), 1, 2, 3, 4);
             WithDialogs(() => Call(f, "btnReset_Click", null, EventArgs.Empty), Login("admin", "admin"));
-            Assert.Equal(new decimal?[] { 0, 9 }, new[] { Saved(1), Saved(4) });
+            Assert.Equal(new decimal?[] { 0, 0 }, new[] { Saved(1), Saved(4) });
             Get<TextBox>(f, "txtStt2").Text = "30";
             WithDialogs(() => Call(f, "btnCon_Click", null, EventArgs.Empty), Login("admin", "admin"));
             Assert.Equal("31", Get<TextBox>(f, "txtStt").Text);

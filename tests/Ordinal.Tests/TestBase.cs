@@ -70,6 +70,20 @@ namespace Ordinal.Tests
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
+        /// <summary>Runs body while the database refuses every insert and update of current.ordinal.</summary>
+        public static void WithOrdinalSavesRefused(Action body)
+        {
+            Sql("create function current.refuse() returns trigger language plpgsql as $$ begin raise exception 'refused'; end $$; " +
+                "create trigger refuse before insert or update on current.ordinal execute function current.refuse()");
+            try { body(); }
+            finally { Sql("drop function current.refuse() cascade"); }
+        }
+
         /// <summary>Calls a handler or method of the form by name, as its control would.</summary>
         public static object Call(object target, string method, params object[] args)
         {
