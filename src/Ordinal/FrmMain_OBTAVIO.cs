@@ -177,11 +177,23 @@ namespace Ordinal
         {
             waiting("");
             Control ctrlSender = (Control)sender;
-            String iIdMax = (Convert.ToInt32("0" + GetSo(ctrlSender.Name.Replace("btn", "")))+1).ToString().PadLeft(4, '0');
-            String iDenSo = Convert.ToInt32("0" + GetDenSo(ctrlSender.Name.Replace("btn", ""))).ToString().PadLeft(4,'0');
-            lstTextBox.Where(x => x.Name == ctrlSender.Name.Replace("btn", "txt")).First().Text = iIdMax;
-            inSoThuTu(ctrlSender.Text, iIdMax, iDenSo);
-            UpdateSo(SystemInformation.ComputerName, ctrlSender.Name.Replace("btn", ""), Convert.ToInt32("0" + iIdMax));
+            // Khóa phân khu: máy khác bấm cùng phòng cùng lúc thì chờ, không cấp trùng số
+            NpgsqlCommand cmdKhoa = new NpgsqlCommand("select pg_advisory_lock(:phankhu)", conn);
+            cmdKhoa.Parameters.AddWithValue("phankhu", Convert.ToInt64(ctrlSender.Name.Replace("btn", "")));
+            cmdKhoa.ExecuteNonQuery();
+            try
+            {
+                String iIdMax = (Convert.ToInt32("0" + GetSo(ctrlSender.Name.Replace("btn", "")))+1).ToString().PadLeft(4, '0');
+                String iDenSo = Convert.ToInt32("0" + GetDenSo(ctrlSender.Name.Replace("btn", ""))).ToString().PadLeft(4,'0');
+                lstTextBox.Where(x => x.Name == ctrlSender.Name.Replace("btn", "txt")).First().Text = iIdMax;
+                inSoThuTu(ctrlSender.Text, iIdMax, iDenSo);
+                UpdateSo(SystemInformation.ComputerName, ctrlSender.Name.Replace("btn", ""), Convert.ToInt32("0" + iIdMax));
+            }
+            finally
+            {
+                cmdKhoa.CommandText = "select pg_advisory_unlock(:phankhu)";
+                cmdKhoa.ExecuteNonQuery();
+            }
             noWaiting();
         }
 
@@ -328,8 +340,9 @@ namespace Ordinal
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -396,7 +409,8 @@ namespace Ordinal
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
             PrintDialog pd = new PrintDialog();
-            pd.ShowDialog();
+            if (pd.ShowDialog() != DialogResult.OK)
+                return;
             sPrinterNameChoose = pd.PrinterSettings.PrinterName;
             fConfig.SetValue("Ordinal", "printer", ed.EncryptText(sPrinterNameChoose));
         }

@@ -1,6 +1,7 @@
 // Stand-in for SAP Crystal Reports' engine (CrystalDecisions.CrystalReports.Engine; commercial,
 // not served): a report is a list of text objects whose {?name} parameter fields are filled from
-// SetParameterValue; PrintToPrinter prints them with System.Drawing.Printing on the default printer.
+// SetParameterValue; PrintToPrinter prints them with System.Drawing.Printing on PrintOptions.PrinterName,
+// or on the default printer when that is empty.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -31,11 +32,18 @@ namespace CrystalDecisions.CrystalReports.Engine
         public List<ReportObject> ReportObjects { get; } = new List<ReportObject>();
     }
 
+    public class PrintOptions
+    {
+        public string PrinterName { get; set; } = "";
+    }
+
     public class ReportDocument : Component
     {
         private readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 
         public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
+
+        public PrintOptions PrintOptions { get; } = new PrintOptions();
 
         public void SetParameterValue(string name, object val)
         {
@@ -53,6 +61,8 @@ namespace CrystalDecisions.CrystalReports.Engine
             using (var doc = new PrintDocument())
             {
                 doc.DocumentName = GetType().Name;
+                if (PrintOptions.PrinterName != "")
+                    doc.PrinterSettings.PrinterName = PrintOptions.PrinterName;
                 doc.PrinterSettings.Copies = (short)nCopies;
                 doc.PrinterSettings.Collate = collated;
                 doc.PrintPage += (s, e) =>

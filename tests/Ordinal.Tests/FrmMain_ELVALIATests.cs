@@ -28,6 +28,10 @@ namespace Ordinal.Tests
             Assert.Equal(1m, Scalar("select so from current.ordinal where phankhu = 2"));
             Assert.Contains("0001", Printed(since, "CLS THEO Y"));
 
+            string said = null;
+            WithOrdinalSavesRefused(() => WithDialogs(() => Call(f, "btnKSK_Click", null, EventArgs.Empty), ("MessageBoxForm", m => { said = Get<string>(m, "msgbox_text"); m.Close(); })));
+            Assert.StartsWith("Lưu không thành công.", said);
+
             Call(f, "btnDong_Click", null, EventArgs.Empty);
             Assert.True(f.IsDisposed);
         }

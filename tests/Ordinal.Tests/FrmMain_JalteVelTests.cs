@@ -37,7 +37,8 @@ namespace Ordinal.Tests
             Sql("insert into current.dmthebhyt (mabn, mathe, ngaykt) values ('BN0042', 'HT2797900000042', '2026-12-31')");
             var f = NewForm();
             var since = DateTime.Now;
-            Scan(f, Card("ht2797900000042", "NGUYEN VAN AN", "1940"));
+            Scan(f, Card("ht2797900000042", "NGUYEN VAN AN", "1940") + " ");
+            Assert.False(Get<Label>(f, "lbError").Visible);
             Assert.Equal("BN0042", Get<TextBox>(f, "txtMabn").Text);
             Assert.Equal("NGUYEN VAN AN", Get<TextBox>(f, "txtHoTen").Text);
             Assert.Equal("01/01/1940", Get<CalendarCombo>(f, "cboNgaySinh").Text);
@@ -211,7 +212,7 @@ namespace Ordinal.Tests
             Call(f, "mnuBangDieuKhien_Click", null, EventArgs.Empty);
             Assert.True(f.Visible);
 
-            WithDialogs(() => Call(f, "mnuMayIn_Click", null, EventArgs.Empty), Dismiss("DialogForm"));
+            WithDialogs(() => Call(f, "mnuMayIn_Click", null, EventArgs.Empty), ("DialogForm", d => d.AcceptButton.PerformClick()));
             Assert.Equal("PDF", new Chuoi.EncryptDecrypt().DecryptText(new Profile.Xml().GetValue("Ordinal", "printer", "")));
 
             WithDialogs(() => Call(f, "mnuThietKe_Click", null, EventArgs.Empty), ("Form", d => Find<Button>(d, "btnSave").PerformClick()));

@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Npgsql;
 using Xunit;
 
 namespace Ordinal.Tests
@@ -39,6 +42,38 @@ namespace Ordinal.Tests
             Assert.Contains("0008", ticket);
             Assert.Contains("DEN SO 0003", ticket);
             Assert.Equal(2, ticket.Split(new[] { "SIEU AM OB" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
+        public void ZoneButton_WaitsWhileAnotherKioskIssuesTheSameZone()
+        {
+            Sql("insert into current.dmphankhu (phankhu, diengiai, module, loai) values (1, 'XQUANG CHO', 'Ordinal', 1)");
+            var f = Open(new FrmMain_OBTAVIO());
+            using (var other = new NpgsqlConnection(ConnectionString))
+            {
+                other.Open();
+                new NpgsqlCommand("select pg_advisory_lock(1)", other).ExecuteNonQuery();
+                var kiosk = Task.Run(() =>
+                {
+                    Thread.Sleep(1000);
+                    new NpgsqlCommand("insert into current.ordinal values ('OTHER', 1, current_date, 5, null); select pg_advisory_unlock(1)", other).ExecuteNonQuery();
+                });
+                WithDialogs(() => Call(f, "btn_Click", Find<Button>(f, "btn1"), EventArgs.Empty), Dismiss("MessageBoxForm"));
+                kiosk.Wait();
+            }
+            Assert.Equal(6m, Scalar("select so from current.ordinal where tenmayw = @p0 and phankhu = 1", SystemInformation.ComputerName));
+        }
+
+        [Fact]
+        public void PrinterMenu_Cancel_KeepsTheChosenPrinter()
+        {
+            foreach (Form f in new Form[] { new FrmMain_OBTAVIO(), new FrmMain_GarbeNix() })
+            {
+                Open(f);
+                Set(f, "sPrinterNameChoose", "MAY IN KHO");
+                WithDialogs(() => Call(f, "mnuMayIn_Click", null, EventArgs.Empty), Dismiss("DialogForm"));
+                Assert.Equal("MAY IN KHO", Get<string>(f, "sPrinterNameChoose"));
+            }
         }
 
         [Fact]

@@ -104,7 +104,8 @@ namespace Ordinal
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
             PrintDialog pdia = new PrintDialog();
-            pdia.ShowDialog();
+            if (pdia.ShowDialog() != DialogResult.OK)
+                return;
             sPrinterNameChoose = pdia.PrinterSettings.PrinterName;
             fConfig.SetValue("Ordinal", "printer", ed.EncryptText(sPrinterNameChoose));
         }
@@ -223,8 +224,9 @@ namespace Ordinal
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -288,29 +290,41 @@ namespace Ordinal
         private void btnUuTien_Click(object sender, EventArgs e)
         {
             waiting("");
-            string _so = getSo("1");
-            decimal _soTmp = decimal.Parse("0" + _so);
-            decimal _soUp = _soTmp + 1;
-            string _soViTri = _soUp.ToString().PadLeft(4, '0');
-            updateSo("1", "1", _soUp);
+            try
+            {
+                string _so = getSo("1");
+                decimal _soTmp = decimal.Parse("0" + _so);
+                decimal _soUp = _soTmp + 1;
+                string _soViTri = _soUp.ToString().PadLeft(4, '0');
+                updateSo("1", "1", _soUp);
 
-            inSoThuTu("KHÁM ƯU TIÊN", _soViTri, _soViTri);
-            loadThuTu();
-            noWaiting();
+                inSoThuTu("KHÁM ƯU TIÊN", _soViTri, _soViTri);
+                loadThuTu();
+            }
+            finally
+            {
+                noWaiting();
+            }
         }
 
         private void btnKSK_Click(object sender, EventArgs e)
         {
             waiting("");
-            string _so = getSo("2");
-            decimal _soTmp = decimal.Parse("0" + _so);
-            decimal _soUp = _soTmp + 1;
-            string _soViTri = _soUp.ToString().PadLeft(4, '0');
-            updateSo("2", "2", _soUp);
+            try
+            {
+                string _so = getSo("2");
+                decimal _soTmp = decimal.Parse("0" + _so);
+                decimal _soUp = _soTmp + 1;
+                string _soViTri = _soUp.ToString().PadLeft(4, '0');
+                updateSo("2", "2", _soUp);
 
-            inSoThuTu("KHÁM SỨC KHỎE VÀ CLS THEO YÊU CẦU", _soViTri, _soViTri);
-            loadThuTu();
-            noWaiting();
+                inSoThuTu("KHÁM SỨC KHỎE VÀ CLS THEO YÊU CẦU", _soViTri, _soViTri);
+                loadThuTu();
+            }
+            finally
+            {
+                noWaiting();
+            }
         }
 
         private void btnCLS_Click(object sender, EventArgs e)

@@ -340,8 +340,9 @@ namespace Ordinal
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Lưu không thành công.\n" + ex.Message, "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -408,7 +409,8 @@ namespace Ordinal
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
             PrintDialog nDialog = new PrintDialog();
-            nDialog.ShowDialog();
+            if (nDialog.ShowDialog() != DialogResult.OK)
+                return;
             sPrinterNameChoose = nDialog.PrinterSettings.PrinterName;
 
             fConfig.SetValue("Ordinal", "printer", ed.EncryptText(sPrinterNameChoose));

@@ -188,9 +188,9 @@ namespace Ordinal
                 }
                 else
                 {
-                    txtQR.Text = txtQR.Text.Replace('@', ' ').ToString().Trim();
-                    arrQR = txtQR.Text.Trim().Split('|');
-                    if ((arrQR[0] ?? "") != "" && (arrQR[arrQR.Length - 1] ?? "") == "$")
+                    string sQR = txtQR.Text.Replace('@', ' ').ToString().Trim();
+                    arrQR = sQR.Split('|');
+                    if ((arrQR[0] ?? "") != "" && arrQR.Length > 8 && (arrQR[arrQR.Length - 1] ?? "") == "$")
                     {
                         mathe = arrQR[0].ToUpper();
                         mabn = getMaBN(mathe);
@@ -492,6 +492,7 @@ namespace Ordinal
                 report.SetParameterValue("uutien", this.lblUuTien.Text);
                 report.SetParameterValue("dukien", pDuKien);
 
+                report.PrintOptions.PrinterName = sPrinterNameChoose == "" ? sPrinterNameDefault : sPrinterNameChoose;
                 report.PrintToPrinter(1, true, 1, 1);
 
                 report.Dispose();
@@ -557,7 +558,8 @@ namespace Ordinal
         private void mnuMayIn_Click(object sender, EventArgs e)
         {
             PrintDialog pd = new PrintDialog();
-            pd.ShowDialog();
+            if (pd.ShowDialog() != DialogResult.OK)
+                return;
             sPrinterNameChoose = pd.PrinterSettings.PrinterName;
             fConfig.SetValue("Ordinal", "printer", ed.EncryptText(sPrinterNameChoose));
         }
@@ -747,6 +749,7 @@ namespace Ordinal
                 sql += " FROM current.dmbenhnhan as bn";
                 sql += " LEFT JOIN current.dmthebhyt as bh ON bn.mabn = bh.mabn";
                 sql += " WHERE bn.mabn =:mabn";
+                sql += " ORDER BY bh.ngaykt DESC NULLS LAST";
                 cmd = new NpgsqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("mabn", pMabn);
 
