@@ -13,7 +13,6 @@ namespace LibraryApp
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterScreen;
             ShowInTaskbar = false;
-            TopMost = true;
             Size = new Size(260, 60);
             Controls.Add(lblMessage);
         }
