@@ -233,7 +233,7 @@ namespace Ordinal
             this.Text = "Cấp số thứ tự";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.FrmMain_GarbeNix_Load);
-            this.SizeChanged += new System.EventHandler(this.FrmMain_OBTAVIO_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.FrmMain_GarbeNix_SizeChanged);
             this.tableLayoutPanel.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

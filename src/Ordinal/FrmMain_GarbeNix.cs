@@ -364,7 +364,7 @@ namespace Ordinal
             notifyIcon.ShowBalloonTip(500);
         }
 
-        private void FrmMain_OBTAVIO_SizeChanged(object sender, EventArgs e)
+        private void FrmMain_GarbeNix_SizeChanged(object sender, EventArgs e)
         {
             if (WindowState == FormWindowState.Minimized)
             {

@@ -44,7 +44,7 @@ namespace Ordinal.Tests
             Assert.True(chk.Enabled);
             chk.Checked = true;
             f.WindowState = FormWindowState.Minimized;
-            Call(f, "FrmMain_OBTAVIO_SizeChanged", f, EventArgs.Empty);
+            Call(f, "FrmMain_GarbeNix_SizeChanged", f, EventArgs.Empty);
 
             var f2 = Open(new FrmMain_GarbeNix());
             chk = Get<CheckBox>(f2, "chkTiepNhan");

@@ -728,7 +728,7 @@ namespace Ordinal
             this.Text = "Cấp số thứ tự";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_JalteVel_FormClosing);
-            this.Load += new System.EventHandler(this.FrmMain_ValneRix_Load);
+            this.Load += new System.EventHandler(this.FrmMain_JalteVel_Load);
             this.SizeChanged += new System.EventHandler(this.FrmMain_JalteVel_SizeChanged);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

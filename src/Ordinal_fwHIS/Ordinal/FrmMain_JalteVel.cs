@@ -72,7 +72,7 @@ namespace Ordinal
             }       
         }
 
-        public ClsThamSo.StatusEnum statusFrom
+        public ClsThamSo.StatusEnum statusForm
         {
             get { return this.status; }
             set
@@ -583,14 +583,14 @@ namespace Ordinal
             this.Close();
         }
 
-        private void FrmMain_ValneRix_Load(object sender, EventArgs e)
+        private void FrmMain_JalteVel_Load(object sender, EventArgs e)
         {
             clearDanhSachKhacNgayLV();
             
             this.sPrinterNameChoose = ed.DecryptText(fConfig.GetValue("Ordinal", "printer", ""));
             if (this.sPrinterNameChoose.Contains("Bad Data.")) this.sPrinterNameChoose = "";
             this.loadGioiTinh();
-            this.statusFrom = ClsThamSo.StatusEnum.Xem;
+            this.statusForm = ClsThamSo.StatusEnum.Xem;
             if (fConfig.GetValue("Ordinal", "uutien1", "") != "")
             {
                 decimal ketqua = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "uutien1", "0")));
@@ -890,7 +890,7 @@ namespace Ordinal
             {
                 case "btnThem":
                     this.clearDanhSachKhacNgayLV();
-                    this.statusFrom = ClsThamSo.StatusEnum.Thêm;
+                    this.statusForm = ClsThamSo.StatusEnum.Thêm;
                     this.txtThe.Focus();
                     break;
                 case "btnLuu":
@@ -903,12 +903,12 @@ namespace Ordinal
                     {
                         this.inSoThuTu();
                     }
-                    this.statusFrom = ClsThamSo.StatusEnum.Xem;
+                    this.statusForm = ClsThamSo.StatusEnum.Xem;
                     this.txtQR.Focus();
                     break;
                 case "btnBoqua":
                     TextV2.Set(new object[] { txtMabn, txtThe, txtHoTen, txtDiaChi, txtDiaChi, txtMabv }, "");
-                    this.statusFrom = ClsThamSo.StatusEnum.Xem;
+                    this.statusForm = ClsThamSo.StatusEnum.Xem;
                     this.txtQR.Focus();
                     break;
             }

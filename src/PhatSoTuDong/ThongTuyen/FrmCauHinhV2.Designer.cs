@@ -619,7 +619,7 @@ namespace Ordinal
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "FrmCauHinhV2";
-            this.Load += new System.EventHandler(this.FrmCauHinhQuanOMon_Load);
+            this.Load += new System.EventHandler(this.FrmCauHinhV2_Load);
             this.groupBox4.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();

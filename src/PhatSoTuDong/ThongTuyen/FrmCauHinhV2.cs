@@ -262,7 +262,7 @@ namespace Ordinal
             }
         }
 
-        private void FrmCauHinhQuanOMon_Load(object sender, EventArgs e)
+        private void FrmCauHinhV2_Load(object sender, EventArgs e)
         {
             loadPhanKhuButton();
 
