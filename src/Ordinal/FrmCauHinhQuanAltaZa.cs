@@ -316,15 +316,15 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "inlan2", "") != "")
             {
-                int tuoilon = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "inlan2", "0")));
-                if (tuoilon == 0)
+                int inlan2 = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "inlan2", "0")));
+                if (inlan2 == 0)
                 {
                     optInLai.Checked = true;
                     optInMoi.Checked = false;
                     opKhongIn.Checked = false;
 
                 }
-                else if (tuoilon == 1)
+                else if (inlan2 == 1)
                 {
                     optInLai.Checked = false;
                     optInMoi.Checked = true;

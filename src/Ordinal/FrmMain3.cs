@@ -502,9 +502,9 @@ namespace Ordinal
             sSQL += " inner join current.dmnhomnd b on a.manhom = b.manhom ";
             sSQL = sSQL + " where upper(a.taikhoan) = :taikhoan";
             sSQL += "   and coalesce(b.admin,true) = true ";
-            NpgsqlCommand cmd1 = new NpgsqlCommand(sSQL, conn);
-            cmd1.Parameters.AddWithValue("taikhoan", pTaiKhoan.ToUpper());
-            return Convert.ToBoolean(cmd1.ExecuteScalar());
+            NpgsqlCommand cmdAdmin = new NpgsqlCommand(sSQL, conn);
+            cmdAdmin.Parameters.AddWithValue("taikhoan", pTaiKhoan.ToUpper());
+            return Convert.ToBoolean(cmdAdmin.ExecuteScalar());
         }
 
         private void txtStt2_KeyPress(object sender, KeyPressEventArgs e)

@@ -73,12 +73,11 @@ namespace Ordinal
 
         private void FrmMain_GarbeNix_Load(object sender, EventArgs e)
         {
-            foreach(Control i in lstButton)
+            foreach(Control ctrl in lstButton)
             {
-                Control ctrlSender = (Control)i;
-                String iSo = (Convert.ToInt32("0" + GetSo(ctrlSender.Name.Replace("btn",""))) ).ToString();
+                String iSo = (Convert.ToInt32("0" + GetSo(ctrl.Name.Replace("btn",""))) ).ToString();
 
-                lstTextBox.Where(x => x.Name == ctrlSender.Name.Replace("btn", "txt")).First().Text = iSo;
+                lstTextBox.Where(x => x.Name == ctrl.Name.Replace("btn", "txt")).First().Text = iSo;
             }
         }
         private void addPhanKhu(string pModule, DataTable pPhanKhu, int pCol)

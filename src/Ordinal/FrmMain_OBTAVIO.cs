@@ -50,9 +50,8 @@ namespace Ordinal
             if (sPrinterNameChoose.Contains("Bad Data.")) sPrinterNameChoose = "";
             foreach (Control ctrl in lstButton)
             {
-                Control ctrlSender = ctrl;
-                String sVal = Convert.ToInt32("0" + GetSo(ctrlSender.Name.Replace("btn", ""))).ToString().PadLeft(4,'0');
-                lstTextBox.Where(x => x.Name == ctrlSender.Name.Replace("btn", "txt")).First().Text = sVal;
+                String sVal = Convert.ToInt32("0" + GetSo(ctrl.Name.Replace("btn", ""))).ToString().PadLeft(4,'0');
+                lstTextBox.Where(x => x.Name == ctrl.Name.Replace("btn", "txt")).First().Text = sVal;
             }
         }
 

@@ -118,10 +118,10 @@ namespace Ordinal
         {
             if (isOpen)
             {
-                StringBuilder strLength = new StringBuilder(128);
+                StringBuilder strPosition = new StringBuilder(128);
                 Pcommand = "status MediaFile position";
-                mciSendString(Pcommand, strLength, 128, IntPtr.Zero);
-                return Convert.ToUInt64(strLength.ToString());
+                mciSendString(Pcommand, strPosition, 128, IntPtr.Zero);
+                return Convert.ToUInt64(strPosition.ToString());
             }
 
             return 0;

@@ -220,8 +220,8 @@ namespace Ordinal
             //Load hien thi
             if (fConfig.GetValue("Ordinal", "91", "") != "")
             {
-                decimal u1 = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "91", "0")));
-                if (u1 == 1)
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "91", "0")));
+                if (checklock == 1)
                 {
                     chk91.Checked = true;
                 }
@@ -236,8 +236,8 @@ namespace Ordinal
             }
             if (fConfig.GetValue("Ordinal", "92", "") != "")
             {
-                decimal u2 = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "92", "0")));
-                if (u2 == 1)
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "92", "0")));
+                if (checklock == 1)
                 {
                     chk92.Checked = true;
                 }
@@ -252,8 +252,8 @@ namespace Ordinal
             }
             if (fConfig.GetValue("Ordinal", "93", "") != "")
             {
-                decimal u2 = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "93", "0")));
-                if (u2 == 1)
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "93", "0")));
+                if (checklock == 1)
                 {
                     chk93.Checked = true;
                 }
@@ -268,8 +268,8 @@ namespace Ordinal
             }
             if (fConfig.GetValue("Ordinal", "95", "") != "")
             {
-                decimal u2 = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "95", "0")));
-                if (u2 == 1)
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "95", "0")));
+                if (checklock == 1)
                 {
                     chk95.Checked = true;
                 }
@@ -284,8 +284,8 @@ namespace Ordinal
             }
             if (fConfig.GetValue("Ordinal", "phut", "") != "")
             {
-                decimal u2 = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "phut", "60")));
-                this.numPhut.Value = u2;
+                decimal phut = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "phut", "60")));
+                this.numPhut.Value = phut;
             }
             else {
                 this.numPhut.Value = 60;
@@ -293,24 +293,24 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "sochuso", "") != "")
             {
-                decimal u2 = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "sochuso", "4")));
-                this.numSoChuSo.Value = u2;
+                decimal sochuso = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "sochuso", "4")));
+                this.numSoChuSo.Value = sochuso;
             }
             else {
                 this.numSoChuSo.Value = 4;
             }
             if (fConfig.GetValue("Ordinal", "tuoinho", "") != "")
             {
-                int u2 = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "tuoinho", "6")));
-                this.txtTuoiNho.Value = u2;
+                int tuoinho = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "tuoinho", "6")));
+                this.txtTuoiNho.Value = tuoinho;
             }
             else {
                 this.txtTuoiNho.Value = 6;
             }
             if (fConfig.GetValue("Ordinal", "tuoilon", "") != "")
             {
-                int u2 = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "tuoilon", "75")));
-                this.txtTuoiLon.Value = u2;
+                int tuoilon = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "tuoilon", "75")));
+                this.txtTuoiLon.Value = tuoilon;
             }
             else
             {
@@ -319,15 +319,15 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "inlan2", "") != "")
             {
-                int u2 = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "inlan2", "0")));
-                if (u2 == 0)
+                int inlan2 = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "inlan2", "0")));
+                if (inlan2 == 0)
                 {
                     // in lai
                     this.optInLai.Checked = true;
                     this.optInMoi.Checked = false;
                     this.opKhongIn.Checked = false;
                 }
-                else if (u2 == 1)
+                else if (inlan2 == 1)
                 {
                     // in moi
                     this.optInLai.Checked = false;

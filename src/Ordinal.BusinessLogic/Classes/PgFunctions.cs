@@ -1183,16 +1183,16 @@ namespace Ordinal.Classes
                 var nSqlIn = new NpgsqlCommand(commandText, bsConn);
                 if (opened) bsConn.Open();
 
-                NpgsqlDataReader nKitQua;
-                nKitQua = nSqlIn.ExecuteReader(opened ? CommandBehavior.CloseConnection : CommandBehavior.Default);
-                while (nKitQua.Read())
+                NpgsqlDataReader nKetQua;
+                nKetQua = nSqlIn.ExecuteReader(opened ? CommandBehavior.CloseConnection : CommandBehavior.Default);
+                while (nKetQua.Read())
                 {
-                    var dictEntry = new Dictionary<string, string>(nKitQua.FieldCount);
-                    for (int i = 0; i < nKitQua.FieldCount; i++)
-                        dictEntry.Add(nKitQua.GetName(i), nKitQua[i].ToString());
+                    var dictEntry = new Dictionary<string, string>(nKetQua.FieldCount);
+                    for (int i = 0; i < nKetQua.FieldCount; i++)
+                        dictEntry.Add(nKetQua.GetName(i), nKetQua[i].ToString());
                     results.Add(dictEntry);
                 }
-                nKitQua.Close();
+                nKetQua.Close();
             }
             catch (Exception exc)
             {

@@ -377,9 +377,7 @@ namespace Ordinal
         }
         List<chidinhcls> createChidinhclsPay()
         {
-            List<chidinhcls> lstCutomMedicinePrescription = null;
-
-            lstCutomMedicinePrescription = new List<chidinhcls>();
+            List<chidinhcls> chidinhclsList = new List<chidinhcls>();
             string[] fieldsname = { "mabn", "makb", "madt", "madv", "maphong", "ngaykcb", "macls", "soluong", "dongia", "giabh", "thanhtien", "taikhoan", "thangkt", "namkt" };
             chidinhcls _chidinhcls = new chidinhcls
             {
@@ -398,8 +396,8 @@ namespace Ordinal
                 namkt = namkt,
                 pay_payid = "TTQR" + Mabn + "-TEMP",
             };
-            lstCutomMedicinePrescription.Add(_chidinhcls);
-            return lstCutomMedicinePrescription;
+            chidinhclsList.Add(_chidinhcls);
+            return chidinhclsList;
         }
         void inSoThuTu()
         {

@@ -140,23 +140,23 @@ namespace Ordinal
                 if (dtPK.Rows.Count > 0)
                 {
 
-                    DataRow[] arrDiaChi3 = dtPK.Select("phankhu = 91");
-                    if (arrDiaChi3.GetLength(0) > 0)
+                    DataRow[] arrPhanKhu91 = dtPK.Select("phankhu = 91");
+                    if (arrPhanKhu91.GetLength(0) > 0)
                     {
-                        chk91.Text = arrDiaChi3[0]["diengiai"].ToString();
-                        string _lock = arrDiaChi3[0]["lock"].ToString();
+                        chk91.Text = arrPhanKhu91[0]["diengiai"].ToString();
+                        string _lock = arrPhanKhu91[0]["lock"].ToString();
                         chk91.Checked = _lock.Trim().Equals("1") ? true : false;
                     }
                     else
                     {
                         chk91.Checked = false;
                     }
-                    DataRow[] arrDiaChi4 = dtPK.Select("phankhu = 92");
+                    DataRow[] arrPhanKhu92 = dtPK.Select("phankhu = 92");
 
-                    if (arrDiaChi4.GetLength(0) > 0)
+                    if (arrPhanKhu92.GetLength(0) > 0)
                     {
-                        chk92.Text = arrDiaChi4[0]["diengiai"].ToString();
-                        string _lock = arrDiaChi4[0]["lock"].ToString();
+                        chk92.Text = arrPhanKhu92[0]["diengiai"].ToString();
+                        string _lock = arrPhanKhu92[0]["lock"].ToString();
                         chk92.Checked = _lock.Trim().Equals("1") ? true : false;
                     }
                     else
@@ -164,12 +164,12 @@ namespace Ordinal
                         chk92.Checked = false;
 
                     }
-                    DataRow[] arrDiaChi5 = dtPK.Select("phankhu = 93");
+                    DataRow[] arrPhanKhu93 = dtPK.Select("phankhu = 93");
 
-                    if (arrDiaChi5.GetLength(0) > 0)
+                    if (arrPhanKhu93.GetLength(0) > 0)
                     {
-                        chk93.Text = arrDiaChi5[0]["diengiai"].ToString();
-                        string _lock = arrDiaChi5[0]["lock"].ToString();
+                        chk93.Text = arrPhanKhu93[0]["diengiai"].ToString();
+                        string _lock = arrPhanKhu93[0]["lock"].ToString();
                         chk93.Checked = _lock.Trim().Equals("1") ? true : false;
                     }
                     else
@@ -178,12 +178,12 @@ namespace Ordinal
 
                     }
 
-                    DataRow[] arrDiaChi7 = dtPK.Select("phankhu = 94");
+                    DataRow[] arrPhanKhu94 = dtPK.Select("phankhu = 94");
 
-                    if (arrDiaChi7.GetLength(0) > 0)
+                    if (arrPhanKhu94.GetLength(0) > 0)
                     {
-                        chk95.Text = arrDiaChi7[0]["diengiai"].ToString();
-                        string _lock = arrDiaChi7[0]["lock"].ToString();
+                        chk95.Text = arrPhanKhu94[0]["diengiai"].ToString();
+                        string _lock = arrPhanKhu94[0]["lock"].ToString();
                         chk95.Checked = _lock.Trim().Equals("1") ? true : false;
                     }
                     else
@@ -191,12 +191,12 @@ namespace Ordinal
                         chk95.Checked = false;
 
                     }
-                    DataRow[] arrDiaChi8 = dtPK.Select("phankhu = 95");
+                    DataRow[] arrPhanKhu95 = dtPK.Select("phankhu = 95");
 
-                    if (arrDiaChi8.GetLength(0) > 0)
+                    if (arrPhanKhu95.GetLength(0) > 0)
                     {
-                        chk96.Text = arrDiaChi8[0]["diengiai"].ToString();
-                        string _lock = arrDiaChi8[0]["lock"].ToString();
+                        chk96.Text = arrPhanKhu95[0]["diengiai"].ToString();
+                        string _lock = arrPhanKhu95[0]["lock"].ToString();
                         chk96.Checked = _lock.Trim().Equals("1") ? true : false;
                     }
                     else
@@ -240,8 +240,8 @@ namespace Ordinal
             // ưu tiên xác định giờ
             if (fConfig.GetValue("Ordinal", "uutien2", "") != "")
             {
-                decimal checktudong = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "uutien2", "0")));
-                optXacDinh.Checked = checktudong == 1 ? true : false;
+                decimal checkxacdinh = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "uutien2", "0")));
+                optXacDinh.Checked = checkxacdinh == 1 ? true : false;
 
             }
             else
@@ -251,8 +251,8 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "91", "") != "")
             {
-                decimal checktudong = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "91", "0")));
-                chk91.Checked = checktudong == 1 ? true : false;
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "91", "0")));
+                chk91.Checked = checklock == 1 ? true : false;
 
             }
             else
@@ -262,8 +262,8 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "92", "") != "")
             {
-                decimal checktudong = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "92", "0")));
-                chk92.Checked = checktudong == 1 ? true : false;
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "92", "0")));
+                chk92.Checked = checklock == 1 ? true : false;
 
             }
             else
@@ -273,8 +273,8 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "93", "") != "")
             {
-                decimal checktudong = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "93", "0")));
-                chk93.Checked = checktudong == 1 ? true : false;
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "93", "0")));
+                chk93.Checked = checklock == 1 ? true : false;
 
             }
             else
@@ -284,8 +284,8 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "94", "") != "")
             {
-                decimal checktudong = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "94", "0")));
-                chk95.Checked = checktudong == 1 ? true : false;
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "94", "0")));
+                chk95.Checked = checklock == 1 ? true : false;
 
             }
             else
@@ -295,8 +295,8 @@ namespace Ordinal
 
             if (fConfig.GetValue("Ordinal", "95", "") != "")
             {
-                decimal checktudong = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "95", "0")));
-                chk96.Checked = checktudong == 1 ? true : false;
+                decimal checklock = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "95", "0")));
+                chk96.Checked = checklock == 1 ? true : false;
 
             }
             else
@@ -306,8 +306,8 @@ namespace Ordinal
             // bắt Số Tứ Tự Xét Nghiệm
             if (fConfig.GetValue("Ordinal", "sttxn", "") != "")
             {
-                decimal checktudong = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "sttxn", "0")));
-                optsttxn.Checked = checktudong == 1 ? true : false;
+                decimal checksttxn = Convert.ToDecimal(ed.DecryptText(fConfig.GetValue("Ordinal", "sttxn", "0")));
+                optsttxn.Checked = checksttxn == 1 ? true : false;
 
             }
             else
@@ -361,14 +361,14 @@ namespace Ordinal
             // in lại
             if (fConfig.GetValue("Ordinal", "inlan2", "") != "")
             {
-                int kpin = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "inlan2", "0")));
-                if (kpin == 0)
+                int inlan2 = int.Parse("0" + ed.DecryptText(fConfig.GetValue("Ordinal", "inlan2", "0")));
+                if (inlan2 == 0)
                 {
                     optInLai.Checked = true;
                     optInMoi.Checked = false;
                     opKhongIn.Checked = false;
                 }
-                else if (kpin == 1)
+                else if (inlan2 == 1)
                 {
                     optInLai.Checked = false;
                     optInMoi.Checked = true;

@@ -77,7 +77,7 @@ namespace Ordinal
         {
             try
             {
-                string injectSQL = string.Format(@"
+                string insertSQL = string.Format(@"
                                 INSERT INTO datlichkham.dangkykol (id, orderid, hisid, feeamount, xoa)
                                 VALUES ((SELECT COALESCE(MAX(id), 0) + 1 FROM datlichkham.dangkykol),
                                         @orderid, @hisid, @feeamount, @xoa);");
@@ -88,7 +88,7 @@ namespace Ordinal
                             { "feeamount", amount },
                             { "xoa", 1 }
                         };
-                OTH.ClsPostgres.CmdPgSQL.ExecuteSQL(injectSQL, param);
+                OTH.ClsPostgres.CmdPgSQL.ExecuteSQL(insertSQL, param);
 
                
 
@@ -112,7 +112,7 @@ namespace Ordinal
                                 , pay_payid=QRId
                             }
                     };
-                OTH.Entity.HosFees.QRPay obj = new OTH.Entity.HosFees.QRPay()
+                OTH.Entity.HosFees.QRPay objQRPay = new OTH.Entity.HosFees.QRPay()
                 {
                     Diachi = ""
                     ,Dienthoai = ""
@@ -130,13 +130,13 @@ namespace Ordinal
                     ,Tuoi = ""
                     ,txnId = ""
                 };
-                obj.settlementAmountBangChu = OTH.Common.ClsExtensionMethods.ToStringNumberVN(OTH.Common.ClsExtensionMethods.toDecimalForce0(obj.settlementAmount));
-                OTH.PAY.ViettinBank.QRCode.ShowQR.Map_qrData_to_QRPay(obj, null, Ds_chidinhcls, null, null, "admin", 0
+                objQRPay.settlementAmountBangChu = OTH.Common.ClsExtensionMethods.ToStringNumberVN(OTH.Common.ClsExtensionMethods.toDecimalForce0(objQRPay.settlementAmount));
+                OTH.PAY.ViettinBank.QRCode.ShowQR.Map_qrData_to_QRPay(objQRPay, null, Ds_chidinhcls, null, null, "admin", 0
                                            , "DIEM THU VIEN PHI", "", false);
                 //Tạo QR
                 QRCoder.QRCodeGenerator QrGenerator = new QRCoder.QRCodeGenerator();
 
-                QRData = OTH.Common.ClsExtensionMethodsv2.FirstNonEmptyString(obj.qrDataVietin, obj.qrData);
+                QRData = OTH.Common.ClsExtensionMethodsv2.FirstNonEmptyString(objQRPay.qrDataVietin, objQRPay.qrData);
                 QRCoder.QRCodeData QrCodeInfo = QrGenerator.CreateQrCode(QRData, QRCoder.QRCodeGenerator.ECCLevel.Q);
                 QRCoder.QRCode QrCode = new QRCoder.QRCode(QrCodeInfo);
                 Bitmap QrBitmap = QrCode.GetGraphic(7); // 7 là kích thước
@@ -184,12 +184,12 @@ namespace Ordinal
         {
             try
             {
-                string injectSQL = @" DELETE FROM datlichkham.dangkykol WHERE orderid=@orderid; ";
+                string deleteSQL = @" DELETE FROM datlichkham.dangkykol WHERE orderid=@orderid; ";
                 Hashtable param = new Hashtable
                         {
                             { "orderid", QRId }
                         };
-                OTH.ClsPostgres.CmdPgSQL.ExecuteSQL(injectSQL, param);
+                OTH.ClsPostgres.CmdPgSQL.ExecuteSQL(deleteSQL, param);
 
                 Status = KIOSQR.TroVe;
                 QRId = "";
