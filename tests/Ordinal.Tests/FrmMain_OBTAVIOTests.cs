@@ -56,7 +56,8 @@ namespace Ordinal.Tests
                 var kiosk = Task.Run(() =>
                 {
                     Thread.Sleep(1000);
-                    new NpgsqlCommand("insert into current.ordinal values ('OTHER', 1, current_date, 5, null); select pg_advisory_unlock(1)", other).ExecuteNonQuery();
+                    new NpgsqlCommand("insert into current.ordinal values ('OTHER', 1, current_date, 5, null)", other).ExecuteNonQuery();
+                    new NpgsqlCommand("select pg_advisory_unlock(1)", other).ExecuteNonQuery();
                 });
                 WithDialogs(() => Call(f, "btn_Click", Find<Button>(f, "btn1"), EventArgs.Empty), Dismiss("MessageBoxForm"));
                 kiosk.Wait();
