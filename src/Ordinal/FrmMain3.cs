@@ -13,7 +13,6 @@ using System.Runtime.InteropServices;
 using WindowsHookLib;
 using XtraRPT;
 using License;
-using static Ordinal.FrmMain3;
 
 namespace Ordinal
 {

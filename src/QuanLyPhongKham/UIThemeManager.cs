@@ -40,7 +40,6 @@ namespace Ordinal.UIThemeManager
         private string _configPath;
         private List<FormConfig> _formConfigs;
 
-        // Thêm hàm duy nhất cho background image
         public void ApplyBackgroundImageIfExists(Control control)
         {
             try
