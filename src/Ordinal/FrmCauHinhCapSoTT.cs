@@ -39,7 +39,7 @@ namespace Ordinal
 
         private void btnDong_Click(object sender, EventArgs e)
         {
-            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString()));
             if (optTuDong.Checked)
             {
                 fConfig.SetValue("Ordinal", "uutien1", ed.EncryptText("1"));
@@ -51,9 +51,9 @@ namespace Ordinal
                 fConfig.SetValue("Ordinal", "uutien2", ed.EncryptText("1"));
             }
 
-            fConfig.SetValue("Ordinal", "phut", ed.EncryptText(numPhut.Value.ToString() ?? ""));
-            fConfig.SetValue("Ordinal", "tuoinho", ed.EncryptText(txtTuoiNho.Value.ToString() ?? ""));
-            fConfig.SetValue("Ordinal", "tuoilon", ed.EncryptText(txtTuoiLon.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "phut", ed.EncryptText(numPhut.Value.ToString()));
+            fConfig.SetValue("Ordinal", "tuoinho", ed.EncryptText(txtTuoiNho.Value.ToString()));
+            fConfig.SetValue("Ordinal", "tuoilon", ed.EncryptText(txtTuoiLon.Value.ToString()));
 
             if (optInLai.Checked)
             {
@@ -173,7 +173,7 @@ namespace Ordinal
 
         private void numSoChuSo_ValueChanged(object sender, EventArgs e)
         {
-            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString()));
         }
 
         private void optUuTien_Click(object sender, EventArgs e)
@@ -192,17 +192,17 @@ namespace Ordinal
 
         private void numPhut_ValueChanged(object sender, EventArgs e)
         {
-            fConfig.SetValue("Ordinal", "phut", ed.EncryptText(numPhut.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "phut", ed.EncryptText(numPhut.Value.ToString()));
         }
 
         private void txtTuoiNho_ValueChanged(object sender, EventArgs e)
         {
-            fConfig.SetValue("Ordinal", "tuoinho", ed.EncryptText(txtTuoiNho.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "tuoinho", ed.EncryptText(txtTuoiNho.Value.ToString()));
         }
 
         private void txtTuoiLon_ValueChanged(object sender, EventArgs e)
         {
-            fConfig.SetValue("Ordinal", "tuoilon", ed.EncryptText(txtTuoiLon.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "tuoilon", ed.EncryptText(txtTuoiLon.Value.ToString()));
         }
 
         private void optInLan2_Click(object sender, EventArgs e)

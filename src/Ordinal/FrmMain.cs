@@ -108,9 +108,9 @@ namespace Ordinal
 
         private void SaveConfig()
         {
-            fConfig.SetValue("Ordinal", "phankhu", ed.EncryptText(numPhanKhu.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "phankhu", ed.EncryptText(numPhanKhu.Value.ToString()));
             fConfig.SetValue("Ordinal", "tenphong", ed.EncryptText(txtTenPhong.Text.Trim()));
-            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString()));
         }
 
         private void FrmMain_Load(object sender, EventArgs e)
@@ -162,7 +162,7 @@ namespace Ordinal
             if (UserIsGroupAdmin(frmXacNhan.sTaiKhoan))
             {
                 Reset(numPhanKhu.Value, 0);
-                txtStt.Text = (Convert.ToInt32("0" + GetSo(numPhanKhu.Value)) + 1).ToString() ?? "";
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(numPhanKhu.Value)) + 1).ToString();
                 txtStt2.Text = txtStt.Text;
             }
         }
@@ -210,7 +210,7 @@ namespace Ordinal
                 XtraRPT.Xtra.SetPara("ngaygiodk", ClsOtherMethods.GetDateTimeSystem().ToString("dd/MM/yyyy HH:mm:ss"));
                 if (mabvbh == "95006")
                 {
-                    string pPhanKhu = (numPhanKhu.Value.ToString() ?? "");
+                    string pPhanKhu = numPhanKhu.Value.ToString();
                     if (pPhanKhu.Equals("1"))
                     {
                         XtraRPT.Xtra.Print("Ordinal_PhieuCanLamSang", FrmCauHinhMay.HopitalModule.ModuleTiepDon, sPrinterNameChoose == "" ? sPrinterNameDefault : sPrinterNameChoose, 1);
@@ -443,7 +443,7 @@ namespace Ordinal
             if (UserIsGroupAdmin(frmXacNhan.sTaiKhoan))
             {
                 Reset(numPhanKhu.Value, Convert.ToInt32("0" + txtStt2.Text));
-                txtStt.Text = (Convert.ToInt32("0" + GetSo(numPhanKhu.Value)) + 1).ToString() ?? "";
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(numPhanKhu.Value)) + 1).ToString();
                 txtStt2.Text = txtStt.Text;
             }
         }
@@ -470,7 +470,7 @@ namespace Ordinal
         {
             if (mabvbh == "95006")
             {
-                string pPhanKhu = (numPhanKhu.Value.ToString() ?? "");
+                string pPhanKhu = numPhanKhu.Value.ToString();
                 if (pPhanKhu.Equals("1"))
                 {
                     waiting("");

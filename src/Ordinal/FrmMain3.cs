@@ -108,7 +108,7 @@ namespace Ordinal
             fConfig.SetValue("Ordinal", "phankhu", ed.EncryptText((mcboPhanKhu1.Value)?.ToString()??""));
             fConfig.SetValue("Ordinal", "phankhu2", ed.EncryptText((mcboPhanKhu2.Value)?.ToString()??""));
             fConfig.SetValue("Ordinal", "phankhu3", ed.EncryptText((mcboPhanKhu3.Value)?.ToString()??""));
-            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString()??""));
+            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString()));
         }
         #endregion
 
@@ -183,7 +183,7 @@ namespace Ordinal
                 Reset((mcboPhanKhu1.Value)?.ToString()??"", 0);
                 Reset((mcboPhanKhu2.Value)?.ToString() ?? "", 0);
                 Reset((mcboPhanKhu3.Value)?.ToString() ?? "", 0);
-                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value)?.ToString()))) + 1).ToString()??"";
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value)?.ToString()))) + 1).ToString();
                 txtStt2.Text = txtStt.Text;
             }
         }
@@ -489,7 +489,7 @@ namespace Ordinal
             if (UserIsGroupAdmin(frmXacNhan.sTaiKhoan))
             {
                 Reset((mcboPhanKhu1.Value)?.ToString()??"", Convert.ToInt32("0" + txtStt2.Text));
-                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value)?.ToString()))) + 1).ToString()??"";
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value)?.ToString()))) + 1).ToString();
                 txtStt2.Text = txtStt.Text;
             }
         }

@@ -104,7 +104,7 @@ namespace Ordinal
             fConfig.SetValue("Ordinal", "phankhu2", ed.EncryptText(mcboPhanKhu2.Value?.ToString()??""));
             fConfig.SetValue("Ordinal", "phankhu3", ed.EncryptText(mcboPhanKhu3.Value?.ToString()??""));
             fConfig.SetValue("Ordinal", "phankhu4", ed.EncryptText(mcboPhanKhu4.Value?.ToString()??""));
-            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString()??""));
+            fConfig.SetValue("Ordinal", "sochuso", ed.EncryptText(numSoChuSo.Value.ToString()));
         }
 
         #region "FORM"
@@ -189,7 +189,7 @@ namespace Ordinal
                 Reset(Convert.ToDecimal("0" + mcboPhanKhu2.Value?.ToString()??""), 0);
                 Reset(Convert.ToDecimal("0" + mcboPhanKhu3.Value?.ToString()??""), 0);
                 Reset(Convert.ToDecimal("0" + mcboPhanKhu4.Value?.ToString()??""), 0);
-                txtStt.Text       = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value?.ToString() ?? "")))) + 1).ToString()??"";
+                txtStt.Text       = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value?.ToString() ?? "")))) + 1).ToString();
                 txtStt2.Text      = txtStt.Text;
             }
         }
@@ -497,7 +497,7 @@ namespace Ordinal
             if (UserIsGroupAdmin(frmXacNhan.sTaiKhoan))
             {
                 Reset(Convert.ToDecimal("0" + mcboPhanKhu1.Value?.ToString()??""), Convert.ToInt32("0" + txtStt2.Text));
-                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value?.ToString() ?? "")))) + 1).ToString()??"";
+                txtStt.Text = (Convert.ToInt32("0" + GetSo(Convert.ToDecimal("0" + (mcboPhanKhu1.Value?.ToString() ?? "")))) + 1).ToString();
                 txtStt2.Text = txtStt.Text;
             }
         }

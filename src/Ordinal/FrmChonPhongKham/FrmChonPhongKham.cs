@@ -192,7 +192,7 @@ namespace Ordinal
                 decimal thanhtienqr = (thanhtien > giadanroundtwo) ? thanhtien - giadanroundtwo : 0;
                 pSoTien = thanhtienqr;
                 pCls = htTienCK["tencls"]?.ToString() ?? "";
-                thanhtienQR = Convert.ToDecimal(thanhtienqr);
+                thanhtienQR = thanhtienqr;
                 return " : " + thanhtienqr.ToString("#,0.##")+ " VND";
             }
             else
@@ -408,7 +408,7 @@ namespace Ordinal
             }
             else
             {
-                inReport((stt.ToString() ?? "") == "" ? "1" : (stt.ToString() ?? ""));
+                inReport(stt.ToString() == "" ? "1" : stt.ToString());
                 printWithPrinterName(sPrinterNameDefault);
             }
         }
@@ -445,12 +445,12 @@ namespace Ordinal
             XtraRPT.Xtra.SetPara("hoten", hoTen);
             string NgaySinhRPT = "";
             if (!hoTen.Equals(""))
-                NgaySinhRPT = NgaySinh.ToString() ?? "";
+                NgaySinhRPT = NgaySinh.ToString();
             XtraRPT.Xtra.SetPara("ngaysinh", NgaySinhRPT);
             XtraRPT.Xtra.SetPara("gioitinh", GioiTinh);
             XtraRPT.Xtra.SetPara("tenphankhu", "");
             XtraRPT.Xtra.SetPara("tenphong", pTenPhong);
-            XtraRPT.Xtra.SetPara("sott", pStt.PadLeft(Convert.ToInt32(sochuso), '0'));
+            XtraRPT.Xtra.SetPara("sott", pStt.PadLeft(sochuso, '0'));
             XtraRPT.Xtra.SetPara("ngaydk", ClsOtherMethods.GetDateTimeSystem().ToString("dd/MM/yyyy"));
             XtraRPT.Xtra.SetPara("giodk", ClsOtherMethods.GetDateTimeSystem().ToString("HH:mm"));
             XtraRPT.Xtra.SetPara("ngaygiodk", ClsOtherMethods.GetDateTimeSystem().ToString("dd/MM/yyyy HH:mm:ss"));
@@ -558,8 +558,8 @@ namespace Ordinal
                 int thangkham = ngaylv.Month;
                 int namkham = ngaylv.Year;
                 NgayLv = ngaylv;
-                thangkt = thangkham.ToString() ?? "";
-                namkt = namkham.ToString() ?? "";
+                thangkt = thangkham.ToString();
+                namkt = namkham.ToString();
                 string maxa = "";
                 DateTime ngaygiokham = (DateTime)objSystem.GetTimeSystem();
                 DateTime NgayKham = new DateTime(ngaylv.Year, ngaylv.Month, ngaylv.Day, ngaygiokham.Hour, ngaygiokham.Minute, ngaygiokham.Second);

@@ -188,7 +188,7 @@ namespace Ordinal
                 }
                 else
                 {
-                    string sQR = txtQR.Text.Replace('@', ' ').ToString().Trim();
+                    string sQR = txtQR.Text.Replace('@', ' ').Trim();
                     arrQR = sQR.Split('|');
                     if ((arrQR[0] ?? "") != "" && arrQR.Length > 8 && (arrQR[arrQR.Length - 1] ?? "") == "$")
                     {
@@ -405,7 +405,7 @@ namespace Ordinal
                 this.lblUuTien.Text = "Ưu tiên";
             }
             pChiCoNamSinh = decimal.Parse("0" + this.txtChiCoNamSinh.Text);
-            txtStt.Text = (this.InsTiepNhan(txtMabn.Text, txtThe.Text, txtHoTen.Text, cboNgaySinh.Value, (mcboGioiTinh.Text == "Nam" ? 1 : 0), txtDiaChi.Text, txtMabv.Text, cboTuNgay.Value, cboDenNgay.Value, uutien, pChiCoNamSinh).ToString() ?? "").ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
+            txtStt.Text = this.InsTiepNhan(txtMabn.Text, txtThe.Text, txtHoTen.Text, cboNgaySinh.Value, (mcboGioiTinh.Text == "Nam" ? 1 : 0), txtDiaChi.Text, txtMabv.Text, cboTuNgay.Value, cboDenNgay.Value, uutien, pChiCoNamSinh).ToString().PadLeft(Convert.ToInt32(numSoChuSo.Value), '0');
         }
         public static class myPrinters
         {
@@ -543,7 +543,7 @@ namespace Ordinal
             {
                 try
                 {
-                    if ((object)this.frmCauHinh == null || this.frmCauHinh.IsDisposed) this.frmCauHinh = new FrmCauHinh();
+                    if (this.frmCauHinh == null || this.frmCauHinh.IsDisposed) this.frmCauHinh = new FrmCauHinh();
                     this.frmCauHinh.ShowInTaskbar = false;
                     this.frmCauHinh.ShowDialog();
                     this.frmCauHinh.Activate();
@@ -1004,7 +1004,7 @@ namespace Ordinal
 
         private void numPhut_ValueChanged(object sender, EventArgs e)
         {
-            fConfig.SetValue("Ordinal", "phut", ed.EncryptText(this.numPhut.Value.ToString() ?? ""));
+            fConfig.SetValue("Ordinal", "phut", ed.EncryptText(this.numPhut.Value.ToString()));
         }
     }
 }
